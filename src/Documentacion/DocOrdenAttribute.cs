@@ -1,0 +1,60 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Dalrazo.Api.Models;
+using Swashbuckle.Swagger;
+using System.Web.Http.Controllers;
+
+
+namespace Dalrazo.Api.Documentacion
+{
+	[AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
+	internal class DocOrdenAttribute : DocDecoradorAttribute
+	{
+		public DocOrdenAttribute()
+		{
+		}
+
+		public override void Decorar(Operation p_operation, Parameter p_parametro, HttpActionDescriptor p_descriptorAccion)
+		{
+			// Looks up the same public static "<Action>Config" method that the filter and option
+			// decorators use.
+			string v_metodoConfig = p_descriptorAccion.ActionName + "Config";
+			MethodInfo v_config = p_descriptorAccion.ControllerDescriptor.ControllerType.GetMethod(v_metodoConfig, BindingFlags.Public | BindingFlags.Static);
+
+			if (v_config == null)
+			{
+				p_operation.parameters.Remove(p_parametro); // Remover si la configuracion no existe
+				return;
+			}
+
+			TablaFiltros v_filtros = v_config.Invoke(null, null) as TablaFiltros;
+
+			if (v_filtros == null)
+			{
+				p_operation.parameters.Remove(p_parametro); // Remover si la configuracion no existe
+				return;
+			}
+
+			DocCampoFiltro[] v_campos = v_filtros.ObtenerDescriptores();
+
+			if (v_campos == null || !v_campos.Any())
+			{
+				p_operation.parameters.Remove(p_parametro); // Remover si no hay campos en filtrado
+				return;
+			}
+
+			// With fields a and b the description becomes " text: (a, b)".
+			p_parametro.description = " " + p_parametro.description + ": ("+ v_campos.Select(p_descriptor => p_descriptor.Nombre).Aggregate((a,b)=> a + ", " + b) + ")";
+
+			foreach (DocCampoFiltro v_campo in v_campos)
+			{
+				if (!p_parametro.vendorExtensions.ContainsKey("x-orden-" + v_campo.Nombre))
+				{
+					// A field without a description is documented as "*".
+					p_parametro.vendorExtensions.Add("x-orden-" + v_campo.Nombre, v_campo.Descripcion ?? "*");
+				}
+			}
+		}
+	}
+}
