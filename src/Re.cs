@@ -23,7 +23,7 @@ namespace Dalrazo.Api
                     return Resultado.EsError<object>(exception.Message);
                 }
 
-                return Resultado.EsOk<object>(mensaje: $"Impreso por {p_destino}");
+                return Resultado.EsOk<object>(null, p_mensaje: $"Impreso por {p_destino}");
             }
             else if (p_tipoDestino == "pdf")
             {
@@ -57,7 +57,7 @@ namespace Dalrazo.Api
 
                 File.WriteAllBytes(Path.Combine(p_destino, DateTime.Now.ToString("yyMMdd_HHmmss")), contenido);
 
-                return Resultado.EsOk<object>(mensaje: $"Guardado en {p_destino}");
+                return Resultado.EsOk<object>(null, p_mensaje: $"Guardado en {p_destino}");
             }
 
             throw new InvalidOperationException("Debe indicar un tipo de destino de impresión válido.");

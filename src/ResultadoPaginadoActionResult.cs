@@ -31,7 +31,7 @@ namespace Dalrazo.Api
 
             // The answer is always a success response, even when the page holds no records; the
             // second argument is passed as null.
-            return p_controlador.EsOk(l_lista, null);
+            return ResultadoActionResult.EsOk(p_controlador, l_lista, null);
         }
     }
 }

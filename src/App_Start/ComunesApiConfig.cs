@@ -71,6 +71,19 @@ namespace Dalrazo.Api.App_Start
         }
     }
 
+    /// <summary>
+    /// Valores de los comodines $(...) del fichero de trazas.
+    /// </summary>
+    internal class e<T>
+    {
+        public e(T p_pid)
+        {
+            Pid = p_pid;
+        }
+
+        public T Pid { get; }
+    }
+
     public static class IniciaTraza
     {
         public static void Start()

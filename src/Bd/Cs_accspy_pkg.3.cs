@@ -4,7 +4,7 @@ using System.Data;
 using System.Web;
 using System.Web.Http;
 using System.ComponentModel.DataAnnotations;
-using static Funcion;
+using static Dalrazo.Api.Funcion;
 namespace Dalrazo.Api.Bd
 {
     public static partial class Cs_accspy_pkg

@@ -45,7 +45,7 @@ namespace Dalrazo.Api.Controllers
         /// </summary>
         [HttpPut]
         public IHttpActionResult ImprimirReport(
-            [ModelBinder(typeof(ConexionBinder))] IDbConnection p_conexion,
+            [ModelBinder(typeof(ConnectionBinder_Header))] IDbConnection p_conexion,
             [ModelBinder(typeof(ControladorImpresionBinder_Header))] IControladorImpresion p_controlador,
             [FromBody] OrdenImpresion p_impresion
         )
@@ -139,7 +139,7 @@ namespace Dalrazo.Api.Controllers
         /// </summary>
         [HttpPut]
         public IHttpActionResult ImprimirOferta(
-            [ModelBinder(typeof(ConexionBinder))] IDbConnection p_conexion,
+            [ModelBinder(typeof(ConnectionBinder_Header))] IDbConnection p_conexion,
             [ModelBinder(typeof(ControladorImpresionBinder_Header))] IControladorImpresion p_controlador,
             [FromBody] OrdenImpresionOferta p_impresion
         )
@@ -197,7 +197,7 @@ namespace Dalrazo.Api.Controllers
         /// </summary>
         [HttpPut]
         public IHttpActionResult ImprimirPedido(
-            [ModelBinder(typeof(ConexionBinder))] IDbConnection p_conexion,
+            [ModelBinder(typeof(ConnectionBinder_Header))] IDbConnection p_conexion,
             [ModelBinder(typeof(ControladorImpresionBinder_Header))] IControladorImpresion p_controlador,
             [FromBody] OrdenImpresionPedido p_impresion
         )
@@ -255,7 +255,7 @@ namespace Dalrazo.Api.Controllers
         /// </summary>
         [HttpPut]
         public IHttpActionResult ImprimirAlbaran(
-            [ModelBinder(typeof(ConexionBinder))] IDbConnection p_conexion,
+            [ModelBinder(typeof(ConnectionBinder_Header))] IDbConnection p_conexion,
             [ModelBinder(typeof(ControladorImpresionBinder_Header))] IControladorImpresion p_controlador,
             [FromBody] OrdenImpresionAlbaran p_impresion
         )
@@ -313,7 +313,7 @@ namespace Dalrazo.Api.Controllers
         /// </summary>
         [HttpPut]
         public IHttpActionResult ImprimirFactura(
-            [ModelBinder(typeof(ConexionBinder))] IDbConnection p_conexion,
+            [ModelBinder(typeof(ConnectionBinder_Header))] IDbConnection p_conexion,
             [ModelBinder(typeof(ControladorImpresionBinder_Header))] IControladorImpresion p_controlador,
             [FromBody] OrdenImpresionFactura p_impresion
         )

@@ -7,6 +7,7 @@ namespace Dalrazo.Api.Impresion
     {
         Fichero,
         Impresora,
-        Pdf
+        Pdf,
+        PdfFichero
     }
 }

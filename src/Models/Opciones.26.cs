@@ -10,10 +10,12 @@ namespace Dalrazo.Api.Models
     /// function of the rest. The Activable and Desactivable pairs differ only in which set gates
     /// the result and which set supplies the parameters first.
     /// </summary>
-    public class Opciones
+    public partial class Opciones
     {
+#if false // ya declarados en Opciones.cs
         private readonly DiccionarioOpciones activar;
         private readonly DiccionarioOpciones desactivar;
+#endif
 		/// <summary>
 		/// Opt-in form with five leading arguments. It returns null unless p_nombre is in activar.
 		/// The returned function takes arguments 5 to 14.

@@ -584,7 +584,7 @@ namespace Dalrazo.Api.Models
                             // Search literals inside the pattern are parsed with the same
                             // conversor, so they follow the same culture and format rules as exact
                             // searches.
-                            return v_filtro.Cumple<TPropiedad>(v_valor, p_comparador: v_comparador, p_selector: busqueda => (TPropiedad)v_conversor(busqueda));
+                            return v_filtro.Cumple<TPropiedad>(v_valor, p_comparador: v_comparador, p_convertidor: busqueda => (TPropiedad)v_conversor(busqueda));
                         };
                     }
 

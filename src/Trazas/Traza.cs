@@ -18,6 +18,16 @@ namespace Dalrazo.Api.Trazas
         }
 
         /// <summary>
+        /// Inicia las trazas con el filtro de la configuración
+        /// </summary>
+        /// <param name="p_fichero">Fichero de destino de las trazas</param>
+        /// <param name="p_valores">Valores para rellenar comodines</param>
+        public static void Iniciar(string p_fichero, object p_valores)
+        {
+            Iniciar(p_fichero, p_valores, null);
+        }
+
+        /// <summary>
         /// Inicia las trazas
         /// </summary>
         /// <param name="p_fichero">Fichero de destino de las trazas</param>

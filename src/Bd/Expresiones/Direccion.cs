@@ -9,6 +9,7 @@ namespace Dalrazo.Api.Bd.Expresiones
     internal enum Direccion
     {
         Entrada = 1,
-        Salida = 1 << 1
+        Salida = 1 << 1,
+        Ambas = Entrada | Salida
     }
 }

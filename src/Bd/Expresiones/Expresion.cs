@@ -98,7 +98,7 @@ namespace Dalrazo.Api.Bd.Expresiones {
       );
     }
 
-    public static Parametro Parametro(Int32 p_posicion, string p_nombre, Type p_tipo, Direccion p_direccion, IDecorable p_atributos) {
+    public static Parametro Parametro(Int32 p_posicion, string p_nombre, Type p_tipo, Direccion p_direccion, IDecorable p_atributos = null) {
       return new Parametro(p_posicion, p_nombre, p_tipo, p_direccion, p_atributos);
     }
 

@@ -6,7 +6,7 @@ namespace Dalrazo.Api.Bd.Expresiones {
     /// <summary>
     /// A method argument seen as an expression; by-ref arguments can be written through copiaValor.
     /// </summary>
-    internal class Parametro : IParametro {
+    internal class Parametro : IParametro, IAsignable, IDecorable {
 
         /// <summary>
         /// Indirect store per type, used for by-ref parameters; a type missing here throws

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Reflection.Emit;
 using System.Runtime.InteropServices;
 using Dalrazo.Api.Bd.Expresiones;
+using Dalrazo.Api.Bd.OleDb;
 using Dalrazo.Api.Bd.Sentencias;
 
 namespace Dalrazo.Api.Bd.OracleClient
