@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Configuration;
+using Dalrazo.Api.Seguridad;
+
+namespace Dalrazo.Api.Models
+{
+    /// <summary>
+    /// Creación de sesiones a partir de su cadena de conexión, y paso entre la cadena y el identificador de sesión (sid).
+    /// </summary>
+    public static class Sesion
+    {
+        /// <summary>
+        /// Crea la sesión que describe la cadena "[TIPO;]usuario/password@bd", o "suplantado/password@usuario@bd" para una sesión suplantada.
+        /// </summary>
+        /// <param name="p_cadena">La cadena de conexión; sin tipo se toma como una cadena SPYORA.</param>
+        /// <param name="p_app">Las aplicaciones de la petición.</param>
+        /// <param name="p_suplantacionUsuarios">Indica que la validación del usuario se difiere al primer uso de la conexión.</param>
+        /// <returns>La sesión.</returns>
+        public static ISesion Crear(string p_cadena, string[] p_app = null, bool p_suplantacionUsuarios = false)
+        {
+            int v_indice = p_cadena.IndexOf(';');
+            string v_tipo = v_indice < 0 ? "" : p_cadena.Substring(0, v_indice);
+            string v_conexion = p_cadena.Substring(v_indice + 1);
+
+            // El usuario de una sesión suplantada no se da: sale del suplantador_<bd> de la configuración.
+            string[] v_partes = v_conexion.Split('@');
+            if (v_partes.Length == 3)
+                v_conexion = v_partes[0] + "@" + v_partes[2];
+
+            return SesionOracle.Crear(new Dictionary<string, object> { { v_tipo, v_conexion } }, p_app, p_suplantacionUsuarios);
+        }
+
+        /// <summary>
+        /// Obtiene el sid de una cadena de conexión, cifrándola con la llave_sid de la configuración.
+        /// </summary>
+        public static string ObtenerSid(string p_cadena)
+        {
+            return Criptografia.Encriptar(ConfigurationManager.AppSettings["llave_sid"], p_cadena, Algoritmo.SHA256);
+        }
+
+        /// <summary>
+        /// Obtiene la cadena de conexión de un sid; es la inversa de <see cref="ObtenerSid"/>.
+        /// </summary>
+        public static string ObtenerCadena(string p_sid)
+        {
+            return Criptografia.Desencriptar(ConfigurationManager.AppSettings["llave_sid"], p_sid, Algoritmo.SHA256);
+        }
+    }
+}
