@@ -9,6 +9,10 @@ mkdir -p "$local/nginx" "$local/trazas" "$local/accesos"
 
 dotnet build "$raiz/src/Dalrazo.Api.csproj" -nologo -v q
 
+# Base de datos sustituta: se crea la primera vez (las cuentas y filas las pone quien la usa).
+bd=${BD:-erp}
+"$raiz/stubs/db/crear.sh" --si-falta "$bd"
+
 cat > "$local/nginx/nginx.conf" <<CONF
 worker_processes 1;
 pid $local/nginx/nginx.pid;

@@ -1,5 +1,6 @@
 using System.Web;
 using System.Web.Http;
+using Dalrazo.Api.App_Start;
 
 namespace Dalrazo.Api
 {
@@ -10,9 +11,12 @@ namespace Dalrazo.Api
     {
         protected void Application_Start()
         {
+            IniciaTraza.Start();
             GlobalConfiguration.Configure(p_config =>
             {
                 p_config.Routes.MapHttpRoute("DalrazoApi", "api/{controller}/{action}", new { action = RouteParameter.Optional });
+                ComunesApiConfig.Start();
+                SwaggerConfig.Register();
             });
         }
     }
