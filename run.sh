@@ -40,9 +40,10 @@ http {
 CONF
 
 pids=()
-trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT INT TERM
+sustitutos=
+trap 'kill "${pids[@]}" $sustitutos 2>/dev/null || true' EXIT INT TERM
 python3 "$raiz/stubs/servidor/servidor.py" &
-pids+=($!)
+sustitutos=$!
 (cd "$raiz/src" && MONO_IOMAP=all exec fastcgi-mono-server4 /applications=/:"$raiz/src" /socket=tcp:127.0.0.1:$puerto_fastcgi /printlog=false >"$local/fastcgi.log" 2>&1) &
 pids+=($!)
 nginx -c "$local/nginx/nginx.conf" &

@@ -171,7 +171,8 @@ namespace Dalrazo.Api
 
             string v_cabeceraSid = ObtenerCabecera(actionContext.Request.Headers, "sid");
 
-            if (string.IsNullOrEmpty(v_cabeceraSid))
+            // ObtenerCabecera da "*" cuando falta la cabecera.
+            if (string.IsNullOrEmpty(v_cabeceraSid) || v_cabeceraSid == "*")
             {
                 v_uid = "*";
             }

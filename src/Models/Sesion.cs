@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Configuration;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Dalrazo.Api.Seguridad;
 
 namespace Dalrazo.Api.Models
@@ -10,7 +12,7 @@ namespace Dalrazo.Api.Models
     public static class Sesion
     {
         /// <summary>
-        /// Crea la sesión que describe la cadena "[TIPO;]usuario/password@bd", o "suplantado/password@usuario@bd" para una sesión suplantada.
+        /// Crea la sesión que describe la cadena "[TIPO;]usuario/password@bd", o "suplantado/password@usuario@bd" (la de un sid) para una sesión suplantada.
         /// </summary>
         /// <param name="p_cadena">La cadena de conexión; sin tipo se toma como una cadena SPYORA.</param>
         /// <param name="p_app">Las aplicaciones de la petición.</param>
@@ -22,10 +24,17 @@ namespace Dalrazo.Api.Models
             string v_tipo = v_indice < 0 ? "" : p_cadena.Substring(0, v_indice);
             string v_conexion = p_cadena.Substring(v_indice + 1);
 
-            // El usuario de una sesión suplantada no se da: sale del suplantador_<bd> de la configuración.
+            // Una sesión suplantada ("suplantado/password@usuario@bd") entra por la base de datos cuyo
+            // suplantador_<base de datos> de la configuración es ese usuario en esa bd.
             string[] v_partes = v_conexion.Split('@');
             if (v_partes.Length == 3)
-                v_conexion = v_partes[0] + "@" + v_partes[2];
+            {
+                string v_clave = ConfigurationManager.AppSettings.AllKeys.FirstOrDefault(p_clave => p_clave.StartsWith("suplantador_")
+                    && Regex.IsMatch(Criptografia.Desencriptar(ConfigurationManager.AppSettings["llave_sid"], ConfigurationManager.AppSettings[p_clave], Algoritmo.SHA256),
+                        "^" + Regex.Escape(v_partes[1]) + "/.*@" + Regex.Escape(v_partes[2]) + "$", RegexOptions.IgnoreCase));
+                if (v_clave != null)
+                    v_conexion = v_partes[0] + "@" + v_clave.Substring("suplantador_".Length);
+            }
 
             return SesionOracle.Crear(new Dictionary<string, object> { { v_tipo, v_conexion } }, p_app, p_suplantacionUsuarios);
         }

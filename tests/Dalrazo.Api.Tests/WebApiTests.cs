@@ -1,7 +1,6 @@
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web.Http;
-using System.Web.Http.Dispatcher;
 using Xunit;
 
 namespace Dalrazo.Api.Tests
@@ -22,22 +21,12 @@ namespace Dalrazo.Api.Tests
 
     public class WebApiTests
     {
-        private static HttpClient Cliente()
-        {
-            var v_config = new HttpConfiguration();
-            v_config.Routes.MapHttpRoute("DalrazoApi", "api/{controller}/{action}", new { action = RouteParameter.Optional });
-            // Como lo une ComunesApiConfig.
-            var v_selectorAcciones = new SelectorAccionDalrazo(v_config.Services.GetActionSelector());
-            v_config.Services.Replace(typeof(IHttpControllerSelector), new SelectorControladorDalrazo(v_config.Services.GetHttpControllerSelector(), v_selectorAcciones));
-            return new HttpClient(new HttpServer(v_config)) { BaseAddress = new System.Uri("http://localhost/") };
-        }
-
         private static async Task<string> Get(string p_url, string p_cabecera = null, string p_valor = null)
         {
             var v_peticion = new HttpRequestMessage(HttpMethod.Get, p_url);
             if (p_cabecera != null)
                 v_peticion.Headers.TryAddWithoutValidation(p_cabecera, p_valor);
-            var v_respuesta = await Cliente().SendAsync(v_peticion);
+            var v_respuesta = await Servidor.Cliente().SendAsync(v_peticion);
             return await v_respuesta.Content.ReadAsStringAsync();
         }
 
