@@ -16,7 +16,7 @@ namespace Dalrazo.Api.Models
 		/// This copy uses the default comparer, not the case-insensitive one, so lookups here are
 		/// case-sensitive.
 		/// </summary>
-		public DiccionarioFiltros(IDictionary<string, Filtro> p_diccionario) : base(p_diccionario)
+		public DiccionarioFiltros(IDictionary<string, Filtro> p_diccionario) : base(p_diccionario, StringComparer.OrdinalIgnoreCase)
 		{ }
 	}
 }

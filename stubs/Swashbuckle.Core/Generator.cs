@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -137,9 +138,9 @@ namespace Swashbuckle.Application
                 || path.IndexOf("{*" + apiParameter.Name + "}", StringComparison.OrdinalIgnoreCase) >= 0;
             if (!inPath && SchemaRegistry.IsComplex(type))
             {
-                // A complex type bound from the URI is listed as one query parameter per property: "name.Property".
+                // A complex type bound from the URI is listed as one query parameter per property, under its JSON name: "name.JsonName".
                 foreach (var property in SchemaRegistry.SchemaProperties(type))
-                    operation.parameters.Add(Typed(new Parameter { name = apiParameter.Name + "." + property.Name, @in = "query", required = false }, property.PropertyType, registry));
+                    operation.parameters.Add(Typed(new Parameter { name = apiParameter.Name + "." + (property.GetCustomAttribute<JsonPropertyAttribute>()?.PropertyName ?? property.Name), @in = "query", required = false }, property.PropertyType, registry));
                 return;
             }
             operation.parameters.Add(Typed(new Parameter { name = apiParameter.Name, @in = inPath ? "path" : "query", description = documentation, required = inPath || !optional }, type, registry));
