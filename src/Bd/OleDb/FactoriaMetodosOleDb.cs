@@ -7,7 +7,8 @@ namespace Dalrazo.Api.Bd.OleDb
     /// <summary>
     /// Factorías de delegados para las conexiones OLE DB (MSDAORA y OraOLEDB). Los comandos se construyen sobre las
     /// interfaces de ADO.NET igual que con el cliente Oracle: el valor de retorno va el primero y los parámetros
-    /// se enlazan por posición, como espera OLE DB.
+    /// se enlazan por posición, como espera OLE DB; un cursor de referencia llega como resultado de la llamada
+    /// (el tipo de conexión "System.Data.OleDb..." lo indica a la factoría).
     /// </summary>
     internal static class FactoriaMetodosOleDb
     {

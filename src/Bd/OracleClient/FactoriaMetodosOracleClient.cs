@@ -36,7 +36,7 @@ namespace Dalrazo.Api.Bd.OracleClient
             // Delegates returning IEnumerable<T> become a lazy enumerator over a ref cursor. Every
             // other return type is run once as a non-query procedure call.
             if (v_tipoResultado.IsGenericType && v_tipoResultado.GetGenericTypeDefinition() == typeof(IEnumerable<>))
-                v_metodoData = CrearMetodoEnumerable(p_tipos, v_nombreFuncion, p_tipoDelegado, v_metodo, v_tipoResultado, v_parametros, p_config);
+                v_metodoData = CrearMetodoEnumerable(p_tipos, v_nombreFuncion, p_tipoDelegado, v_metodo, v_tipoResultado, v_parametros, p_config, p_tipoConexion.StartsWith("System.Data.OleDb."));
             else
                 v_metodoData = CrearMetodoNonQuery(p_tipos, v_nombreFuncion, v_metodo, v_parametros, p_config);
             return v_metodoData.GenerarDelegado(p_tipoDelegado);
@@ -76,7 +76,9 @@ namespace Dalrazo.Api.Bd.OracleClient
             return p_tipos[p_tipo];
         }
 
-        private static MetodoDinamico CrearMetodoEnumerable(IDictionary<Type, IDescriptorTipo> p_tipos, string p_nombreFuncion, Type p_tipoDelegado, MethodInfo p_especificacionMetodo, Type p_tipoResultado, ParameterInfo[] p_parametros, Funcion.Config p_config)
+        /// <param name="p_cursorComoResultado">OLE DB: el proveedor devuelve el cursor como resultado de la llamada, sin
+        /// parámetro de cursor.</param>
+        private static MetodoDinamico CrearMetodoEnumerable(IDictionary<Type, IDescriptorTipo> p_tipos, string p_nombreFuncion, Type p_tipoDelegado, MethodInfo p_especificacionMetodo, Type p_tipoResultado, ParameterInfo[] p_parametros, Funcion.Config p_config, bool p_cursorComoResultado)
         {
             // Each delegate gets its own run-only dynamic assembly named after the delegate type.
             // Types are emitted inside the callbacks and finalized by Generar.
@@ -86,7 +88,7 @@ namespace Dalrazo.Api.Bd.OracleClient
             // The nesting fixes the order: the element type must exist before the enumerator that
             // builds it, and the enumerator type before the method that instantiates it.
             CrearTipoElemento(v_modulo, p_tipoDelegado, p_tipoResultado, p_config, (p_tipoElemento) =>
-                CrearTipoEnumerador(p_tipos, v_modulo, p_nombreFuncion, p_tipoDelegado, p_parametros, p_tipoResultado, p_tipoElemento, p_config, (p_tipoEnumerador) =>
+                CrearTipoEnumerador(p_tipos, v_modulo, p_nombreFuncion, p_tipoDelegado, p_parametros, p_tipoResultado, p_tipoElemento, p_config, p_cursorComoResultado, (p_tipoEnumerador) =>
                 {
                     ParametroTransaccion v_transaccion = new ParametroTransaccion();
                     // DefaultIfEmpty on an empty sequence yields just the transaction, so the
@@ -105,7 +107,7 @@ namespace Dalrazo.Api.Bd.OracleClient
             return v_metodoDinamico;
         }
 
-        private static void CrearTipoEnumerador(IDictionary<Type, IDescriptorTipo> p_tipos, Modulo p_modulo, string p_nombreFuncion, Type p_tipoDelegado, ParameterInfo[] p_parametros, Type p_tipoResultado, Type p_tipoElemento, Funcion.Config p_config, Action<Type> p_callback)
+        private static void CrearTipoEnumerador(IDictionary<Type, IDescriptorTipo> p_tipos, Modulo p_modulo, string p_nombreFuncion, Type p_tipoDelegado, ParameterInfo[] p_parametros, Type p_tipoResultado, Type p_tipoElemento, Funcion.Config p_config, bool p_cursorComoResultado, Action<Type> p_callback)
         {
             // The type implements both IEnumerator<T> and IEnumerable<T>, so one instance serves
             // as a single-pass enumerable.
@@ -117,7 +119,7 @@ namespace Dalrazo.Api.Bd.OracleClient
             Campo[] v_campos = p_parametros.Select(p_parametro =>
                 v_enumerador.DefinirCampo(p_parametro.Name + "_", p_parametro.ParameterType, FieldAttributes.Private)).ToArray();
             Campo v_estado = v_enumerador.DefinirCampo("estado_", typeof(int), FieldAttributes.Private);
-            Type v_tipoOracleRefCursor = Type.GetType("Oracle.ManagedDataAccess.Types.OracleRefCursor,Oracle.ManagedDataAccess");
+            Type v_tipoOracleRefCursor = p_cursorComoResultado ? typeof(IDisposable) : Type.GetType("Oracle.ManagedDataAccess.Types.OracleRefCursor,Oracle.ManagedDataAccess");
             Type v_tipoTipoElemento = p_tipoResultado.GetGenericArguments()[0];
             Campo v_current = v_enumerador.DefinirCampo("current_", v_tipoTipoElemento, FieldAttributes.Private);
             Campo v_comando = v_enumerador.DefinirCampo("command_", typeof(System.Data.IDbCommand), FieldAttributes.Private);
@@ -159,7 +161,7 @@ namespace Dalrazo.Api.Bd.OracleClient
                     {
                         return Sentencia.Return(Expresion.Campo(p_this, v_current));
                     }).Sobrecarga(v_interfazEnumerador.GetProperty("Current").GetGetMethod())));
-            CrearMetodo__IEnumerator_MoveNext(p_tipos, p_nombreFuncion, p_tipoResultado, p_parametros, p_tipoElemento, v_enumerador, v_campos, v_estado, v_current, v_comando, v_oracleRefCursor, v_dataReader, p_config);
+            CrearMetodo__IEnumerator_MoveNext(p_tipos, p_nombreFuncion, p_tipoResultado, p_parametros, p_tipoElemento, v_enumerador, v_campos, v_estado, v_current, v_comando, v_oracleRefCursor, v_dataReader, p_config, p_cursorComoResultado);
             v_enumerador.Insertar(new Metodo("GetEnumerator", MethodAttributes.Family | MethodAttributes.FamANDAssem | MethodAttributes.Virtual | MethodAttributes.Final | MethodAttributes.HideBySig | MethodAttributes.VtableLayoutMask,
                 typeof(System.Collections.IEnumerator), DefinicionParametroMetodo.ParametrosVacios,
                 p_this =>
@@ -196,19 +198,19 @@ namespace Dalrazo.Api.Bd.OracleClient
                 }));
         }
 
-        private static void CrearMetodo__IEnumerator_MoveNext(IDictionary<Type, IDescriptorTipo> p_tipos, string p_nombreFuncion, Type p_tipoResultado, ParameterInfo[] p_parametros, Type p_tipoElemento, Tipo p_enumerador, Campo[] p_campos, Campo p_estado, Campo p_current, Campo p_comando, Campo p_oracleRefCursor, Campo p_dataReader, Funcion.Config p_config)
+        private static void CrearMetodo__IEnumerator_MoveNext(IDictionary<Type, IDescriptorTipo> p_tipos, string p_nombreFuncion, Type p_tipoResultado, ParameterInfo[] p_parametros, Type p_tipoElemento, Tipo p_enumerador, Campo[] p_campos, Campo p_estado, Campo p_current, Campo p_comando, Campo p_oracleRefCursor, Campo p_dataReader, Funcion.Config p_config, bool p_cursorComoResultado)
         {
             Variable v_comando = new Variable(typeof(System.Data.IDbCommand));
             Variable v_transaccion = new Variable(typeof(System.Data.IDbTransaction));
             Variable v_coleccionParametros = new Variable(typeof(System.Data.IDataParameterCollection));
-            Type v_tipoOracleRefCursor = Type.GetType("Oracle.ManagedDataAccess.Types.OracleRefCursor,Oracle.ManagedDataAccess");
+            Type v_tipoOracleRefCursor = p_cursorComoResultado ? typeof(IDisposable) : Type.GetType("Oracle.ManagedDataAccess.Types.OracleRefCursor,Oracle.ManagedDataAccess");
             Variable v_oracleCursor = new Variable(v_tipoOracleRefCursor);
             Variable v_dataReader = new Variable(typeof(System.Data.IDataReader));
             Variable v_crono = new Variable(typeof(Stopwatch));
             // Properties from all generic arguments are flattened in order. Their index is the
             // reader ordinal used for each column.
             PropertyInfo[] v_propiedades = p_tipoResultado.GetGenericArguments().SelectMany(p_interfazElemento => p_interfazElemento.GetProperties()).ToArray();
-            Variable v_parametroDataReader = new Variable(Type.GetType("Oracle.ManagedDataAccess.Client.OracleParameter,Oracle.ManagedDataAccess"));
+            Variable v_parametroDataReader = new Variable(p_cursorComoResultado ? typeof(System.Data.IDataParameter) : Type.GetType("Oracle.ManagedDataAccess.Client.OracleParameter,Oracle.ManagedDataAccess"));
             // Skip(1) on both sides drops the transaction parameter and its field, so parameters
             // and fields stay paired index by index.
             var v_parametros = p_parametros.Skip(1).Zip(p_campos.Skip(1), (p_parametro, p_campo) => new
@@ -242,10 +244,11 @@ namespace Dalrazo.Api.Bd.OracleClient
                                         Sentencia.Llamada(v_coleccionParametros, "Add", typeof(System.Collections.IList), p_par.ParametroBd)),
                                         p_par.Descriptor.InicializacionParametroBd(p_par.ParametroBd, p_par.Parametro)),
                                         Sentencia.Asignacion(Expresion.Propiedad(p_par.ParametroBd, "Value", typeof(System.Data.IDataParameter)), p_par.Descriptor.ComoValorBd(Expresion.Campo(p_this, p_par.Campo)))))).
-                                Luego(Sentencia.Asignacion(v_parametroDataReader, Expresion.Llamada(v_comando, "CreateParameter", typeof(System.Data.IDbCommand)))).
-                                Luego(Sentencia.Asignacion(Expresion.Propiedad(v_parametroDataReader, "OracleDbType", Type.GetType("Oracle.ManagedDataAccess.Client.OracleParameter,Oracle.ManagedDataAccess")), Expresion.Entero(121))).
-                                Luego(Sentencia.Asignacion(Expresion.Propiedad(v_parametroDataReader, "Direction", typeof(System.Data.IDataParameter)), Expresion.Entero(2))).
-                                Luego(Sentencia.Llamada(v_coleccionParametros, "Add", typeof(System.Collections.IList), v_parametroDataReader)).
+                                LuegoSi(!p_cursorComoResultado, () =>
+                                    Sentencia.Asignacion(v_parametroDataReader, Expresion.Llamada(v_comando, "CreateParameter", typeof(System.Data.IDbCommand))).
+                                    Luego(Sentencia.Asignacion(Expresion.Propiedad(v_parametroDataReader, "OracleDbType", Type.GetType("Oracle.ManagedDataAccess.Client.OracleParameter,Oracle.ManagedDataAccess")), Expresion.Entero(121))).
+                                    Luego(Sentencia.Asignacion(Expresion.Propiedad(v_parametroDataReader, "Direction", typeof(System.Data.IDataParameter)), Expresion.Entero(2))).
+                                    Luego(Sentencia.Llamada(v_coleccionParametros, "Add", typeof(System.Collections.IList), v_parametroDataReader))).
                                 Luego(Sentencia.Asignacion(Expresion.Campo(p_this, p_comando), v_comando)).
                                 LuegoSi(p_parametros.Skip(1).Any(),
                                     () =>
@@ -265,10 +268,12 @@ namespace Dalrazo.Api.Bd.OracleClient
                                     () => { return Sentencia.Llamada("WriteLine", typeof(System.Diagnostics.Trace), Expresion.Texto(string.Format(">>> {0}()", p_nombreFuncion))); }).
                                 LuegoSi(!p_config.Traza,
                                     () => { return Sentencia.Llamada("WriteLine", typeof(System.Diagnostics.Trace), Expresion.Texto(">>> Sin trazas")); }).
-                                Luego(Sentencia.Llamada(v_comando, "ExecuteNonQuery", typeof(System.Data.IDbCommand))).
-                                Luego(Sentencia.Asignacion(v_oracleCursor, Expresion.Propiedad(v_parametroDataReader, "Value", typeof(System.Data.IDataParameter)))).
-                                Luego(Sentencia.Asignacion(Expresion.Campo(p_this, p_oracleRefCursor), v_oracleCursor)).
-                                Luego(Sentencia.Asignacion(v_dataReader, Expresion.Llamada(v_oracleCursor, "GetDataReader", v_tipoOracleRefCursor))).
+                                LuegoSi(!p_cursorComoResultado, () =>
+                                    Sentencia.Llamada(v_comando, "ExecuteNonQuery", typeof(System.Data.IDbCommand)).
+                                    Luego(Sentencia.Asignacion(v_oracleCursor, Expresion.Propiedad(v_parametroDataReader, "Value", typeof(System.Data.IDataParameter)))).
+                                    Luego(Sentencia.Asignacion(Expresion.Campo(p_this, p_oracleRefCursor), v_oracleCursor)).
+                                    Luego(Sentencia.Asignacion(v_dataReader, Expresion.Llamada(v_oracleCursor, "GetDataReader", v_tipoOracleRefCursor)))).
+                                LuegoSi(p_cursorComoResultado, () => Sentencia.Asignacion(v_dataReader, Expresion.Llamada(v_comando, "ExecuteReader", typeof(System.Data.IDbCommand)))).
                                 Luego(Sentencia.Asignacion(Expresion.Campo(p_this, p_dataReader), v_dataReader)).
                                 Luego(Sentencia.Asignacion(v_crono, Expresion.Llamada("StartNew", typeof(Stopwatch)))).
                                 LuegoSi(p_config.Traza,
