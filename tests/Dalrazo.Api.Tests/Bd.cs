@@ -18,12 +18,12 @@ namespace Dalrazo.Api.Tests
         /// <summary>
         /// Cuántos accesos hay registrados por CS_B2B_PKG.REGISTRAR_ACCESO.
         /// </summary>
-        public static long Cs_b2b(IDbTransaction p_transaccion)
+        public static long Cs_b2b(IDbTransaction p_transaccion, string p_condicion = "true")
         {
             using (var v_comando = p_transaccion.Connection.CreateCommand())
             {
                 v_comando.Transaction = p_transaccion;
-                v_comando.CommandText = "SELECT count(*) FROM b2b_accesos";
+                v_comando.CommandText = "SELECT count(*) FROM b2b_accesos WHERE " + p_condicion;
                 return Convert.ToInt64(v_comando.ExecuteScalar());
             }
         }

@@ -47,6 +47,10 @@ namespace Dalrazo.Api.Tests
                     Assert.Equal("Usuario o contraseña incorrectos", v_error);
                     Assert.Equal("es-ES", Usrnom_pkg.IDIOMAS_COD(p_transaccion, "ana", "CUIN"));
                     Assert.Null(Usrnom_pkg.IDIOMAS_COD(p_transaccion, null, "CUIN"));
+                    // Un texto de entrada se corta al tamaño declarado ([VARCHAR2(15)] p_ip).
+                    Bd.Sql(p_transaccion, "DELETE FROM b2b_accesos");
+                    Cs_b2b_pkg.REGISTRAR_ACCESO(p_transaccion, "ana", "E", new DateTime(2024, 1, 2), "127.0.0.1 (localhost)", "S", "B2B");
+                    Assert.Equal(1L, Bd.Cs_b2b(p_transaccion, "ip = '127.0.0.1 (loca'"));
                 });
             }
         }
