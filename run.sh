@@ -42,8 +42,10 @@ CONF
 pids=()
 sustitutos=
 trap 'kill "${pids[@]}" $sustitutos 2>/dev/null || true' EXIT INT TERM
-python3 "$raiz/stubs/servidor/servidor.py" &
+FICHEROS_RAIZ="$local/ficheros" python3 "$raiz/stubs/servidor/servidor.py" &
 sustitutos=$!
+# rwrun60.exe (impresión 7i) se busca en el PATH.
+export PATH="$raiz/stubs/bin:$PATH"
 (cd "$raiz/src" && MONO_IOMAP=all exec fastcgi-mono-server4 /applications=/:"$raiz/src" /socket=tcp:127.0.0.1:$puerto_fastcgi /printlog=false >"$local/fastcgi.log" 2>&1) &
 pids+=($!)
 nginx -c "$local/nginx/nginx.conf" &

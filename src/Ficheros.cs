@@ -186,7 +186,7 @@ namespace Dalrazo.Api
             }
             else if (v_metodo == "api")
             {
-                var v_url = $"{ConfigurationManager.AppSettings["url_api_ficheros"]}/Documentos";
+                var v_url = $"{ConfigurationManager.AppSettings["url_api_ficheros"]}Documentos";
                 var v_parametros = new { contenido = p_base64, nombre = p_rutaImagen, base64 = true };
                 var v_respuesta = UtilidadesWebApi.Invoca<String>("PUT", v_url, null, v_parametros, TipoContenido.application__json, TipoContenido.Ninguno, null, p_respuesta => p_respuesta);
             }
@@ -228,7 +228,7 @@ namespace Dalrazo.Api
             }
             else if (v_metodo == "api")
             {
-                var v_url = $"{ConfigurationManager.AppSettings["url_api_ficheros"]}/Documentos";
+                var v_url = $"{ConfigurationManager.AppSettings["url_api_ficheros"]}Documentos";
                 var v_parametros = new { path = p_ruta };
                 var v_respuesta = UtilidadesWebApi.Invoca<String>("DELETE", v_url, null, v_parametros, TipoContenido.application__json, TipoContenido.Ninguno, null, p_respuesta => p_respuesta);
             }

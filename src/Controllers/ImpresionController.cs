@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Web.Http;
 using System.Web.Http.ModelBinding;
+using Newtonsoft.Json.Linq;
 
 using Dalrazo.Api.Bd;
 using Dalrazo.Api.Binders;
@@ -108,10 +109,13 @@ namespace Dalrazo.Api.Controllers
                             );
                         }
 
-                        // Every public property of Parametros becomes one template parameter, name
-                        // to value. A null Parametros throws here; an object with no properties
-                        // gives an empty dictionary.
-                        var v_parametros = p_impresion.Parametros.GetType().GetProperties().
+                        // Every member of the JSON object Parametros (any other object: every public
+                        // property) becomes one template parameter, name to value. A null Parametros
+                        // throws here; an object with no members gives an empty dictionary.
+                        var v_parametros = p_impresion.Parametros is JObject v_objeto
+                                           ? v_objeto.Properties().ToDictionary(p_propiedad => p_propiedad.Name,
+                                                                                p_propiedad => p_propiedad.Value.ToObject<object>())
+                                           : p_impresion.Parametros.GetType().GetProperties().
                                            ToDictionary(p_propiedad => p_propiedad.Name,
                                                         p_propiedad => p_propiedad.GetValue(p_impresion.Parametros));
 
