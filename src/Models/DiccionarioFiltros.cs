@@ -13,8 +13,7 @@ namespace Dalrazo.Api.Models
 
 
 		/// <summary>
-		/// This copy uses the default comparer, not the case-insensitive one, so lookups here are
-		/// case-sensitive.
+		/// Filter names are matched ignoring case.
 		/// </summary>
 		public DiccionarioFiltros(IDictionary<string, Filtro> p_diccionario) : base(p_diccionario, StringComparer.OrdinalIgnoreCase)
 		{ }
