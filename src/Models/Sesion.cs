@@ -30,7 +30,7 @@ namespace Dalrazo.Api.Models
             if (v_partes.Length == 3)
             {
                 string v_clave = ConfigurationManager.AppSettings.AllKeys.FirstOrDefault(p_clave => p_clave.StartsWith("suplantador_")
-                    && Regex.IsMatch(Criptografia.Desencriptar(ConfigurationManager.AppSettings["llave_sid"], ConfigurationManager.AppSettings[p_clave], Algoritmo.SHA256),
+                    && Regex.IsMatch(ObtenerCadena(ConfigurationManager.AppSettings[p_clave]),
                         "^" + Regex.Escape(v_partes[1]) + "/.*@" + Regex.Escape(v_partes[2]) + "$", RegexOptions.IgnoreCase));
                 if (v_clave != null)
                     v_conexion = v_partes[0] + "@" + v_clave.Substring("suplantador_".Length);
