@@ -82,7 +82,7 @@ namespace Dalrazo.Api.Bd
             }
             catch (Exception ex)
             {
-                throw new DalrazoException(ex.Message, p_rutina);
+                throw new DalrazoException(ex.Message, p_rutina, ex);
             }
             try
             {
@@ -90,7 +90,7 @@ namespace Dalrazo.Api.Bd
             }
             catch (Exception ex)
             {
-                throw new DalrazoException(ex.Message, p_rutina);
+                throw new DalrazoException(ex.Message, p_rutina, ex);
             }
         }
 
