@@ -40,11 +40,11 @@ namespace Dalrazo.Api.Bd.Expresiones {
     }
 
     /// <summary>
-    /// Compares the value with 1, so the result is 1 only when the value was 1; this yields logical
+    /// Compares the value with 0, so the result is 1 only when the value was 0; this yields logical
     /// negation only for inputs that are 0 or 1.
     /// </summary>
     public static ValorIgual No(IExpresion p_valor) {
-      return new ValorIgual(p_valor, Entero((Int32)1));
+      return new ValorIgual(p_valor, Entero((Int32)0));
     }
 
     public static ValorInstanciaConstructor Instancia(Constructor p_constructor, params IExpresion[] p_parametros) {
