@@ -71,7 +71,7 @@ namespace Dalrazo.Api.Bd.Expresiones {
         }
 
         public void Obtener(ILGenerator p_codigo) {
-            p_codigo.Emit(OpCodes.Ldarg, Posicion);
+            p_codigo.Emit(OpCodes.Ldarg, (short)Posicion);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace Dalrazo.Api.Bd.Expresiones {
         /// through the address.
         /// </summary>
         public void Establecer(IExpresion p_valor, ILGenerator p_codigo) {
-            p_codigo.Emit(OpCodes.Ldarg, Posicion);
+            p_codigo.Emit(OpCodes.Ldarg, (short)Posicion);
             p_valor.Obtener(p_codigo);
             copiaValor[Tipo](p_codigo);
         }
@@ -93,7 +93,7 @@ namespace Dalrazo.Api.Bd.Expresiones {
         // IDireccionable
 
         public void ObtenerDireccion(ILGenerator p_codigo) {
-            p_codigo.Emit(OpCodes.Ldarga, Posicion);
+            p_codigo.Emit(OpCodes.Ldarga, (short)Posicion);
         }
 
     } // class Parametro
