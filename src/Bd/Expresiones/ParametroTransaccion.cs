@@ -57,7 +57,7 @@ namespace Dalrazo.Api.Bd.Expresiones {
     // Inicializacion
 
     public void Obtener(ILGenerator p_codigo) {
-      p_codigo.Emit(OpCodes.Ldarg, (int)0);
+      p_codigo.Emit(OpCodes.Ldarg, (short)0);
     }
 
     // IDireccionable
