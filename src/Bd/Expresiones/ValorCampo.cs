@@ -36,11 +36,11 @@ namespace Dalrazo.Api.Bd.Expresiones {
         }
 
         /// <summary>
-        /// Loads the parent by value and then takes the field address; this chains address access
-        /// one level deep.
+        /// Loads the parent's address and then takes the field address; this chains address access
+        /// through nested value-type fields.
         /// </summary>
         public void ObtenerDireccion(ILGenerator p_codigo) {
-            enlace.Obtener(p_codigo);
+            enlace.ObtenerDireccion(p_codigo);
             p_codigo.Emit(OpCodes.Ldflda, campo.builder);
         }
 
