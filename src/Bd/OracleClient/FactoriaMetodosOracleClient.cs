@@ -523,8 +523,8 @@ namespace Dalrazo.Api.Bd.OracleClient
                 Descriptor = ObtenerDescriptor(p_tipos, p_parametro.ParameterType)
             }).ToArray();
             // Lazy sequence, evaluated each time the generated body is built. It holds only
-            // parameters marked as output.
-            var v_parametrosDeSalida = v_parametros.Where(p_parametro => p_parametro.Parametro.DeSalida);
+            // parameters marked as output or input-output.
+            var v_parametrosDeSalida = v_parametros.Where(p_parametro => p_parametro.Parametro.DeSalida || p_parametro.Parametro.DeEntradaSalida);
             Variable v_resultado = null;
             IDescriptorTipo v_descriptorResultado = null;
             Variable v_parametroResultado = null;
