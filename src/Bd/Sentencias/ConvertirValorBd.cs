@@ -34,18 +34,18 @@ namespace Dalrazo.Api.Bd.Sentencias
       p_codigo.Emit(OpCodes.Brfalse_S, ramaValorNoNulo);
       p_codigo.Emit(OpCodes.Pop);
       // A new local is declared on every call, so each conversion gets its own slot.
-      var nulo = p_codigo.DeclareLocal(typeof(T));
+      var nulo = p_codigo.DeclareLocal(typeof(T?));
       p_codigo.Emit(OpCodes.Ldloca, nulo);
-      p_codigo.Emit(OpCodes.Initobj, typeof(T));
+      p_codigo.Emit(OpCodes.Initobj, typeof(T?));
       p_codigo.Emit(OpCodes.Ldloc, nulo);
       p_codigo.Emit(OpCodes.Br_S, ramaFin);
       // Si el valor no es null:
       p_codigo.MarkLabel(ramaValorNoNulo);
       // The method receives the value left on the stack and must return a T.
       p_codigo.Emit(OpCodes.Call, metodo);
+      p_codigo.Emit(OpCodes.Newobj, typeof(T?).GetConstructor(new[] { typeof(T) }));
       // Fin.
       p_codigo.MarkLabel(ramaFin);
-      p_codigo.Emit(OpCodes.Newobj, typeof(T?).GetConstructor(new[] { typeof(T) }));
     }
 
   }
