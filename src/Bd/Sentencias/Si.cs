@@ -26,7 +26,7 @@ namespace Dalrazo.Api.Bd.Sentencias
       {
         var ramaFin = p_codigo.DefineLabel();
         condicion.Obtener(p_codigo);
-        p_codigo.Emit(OpCodes.Brtrue, ramaFin);
+        p_codigo.Emit(OpCodes.Brfalse, ramaFin);
         entonces.Generar(p_codigo);
         p_codigo.MarkLabel(ramaFin);
       }
