@@ -34,7 +34,7 @@ namespace Dalrazo.Api.Binders {
 			// A raw value that is not a string leaves the model null. The JSON result is copied
 			// into a case-insensitive dictionary, so body keys "Id" and "id" find the same entry.
 			bindingContext.Model =
-				v_proveedor.RawValue is string v_valor
+				v_proveedor?.RawValue is string v_valor
 					? new Dictionary<string, object>(
 						JsonConvert.DeserializeObject<Dictionary<string, object>>(v_valor),
 						StringComparer.OrdinalIgnoreCase
