@@ -48,7 +48,14 @@ namespace Dalrazo.Api
                 p_error = Console.WriteLine;
 
             Trace.WriteLine("Conectando a la base de datos");
-            return Conectar(string.Format(p_cadenaConexion, p_usuario, p_password, p_bd), p_error);
+            return Conectar(string.Format(p_cadenaConexion, EscaparValor(p_usuario), EscaparValor(p_password), p_bd), p_error);
+        }
+
+        internal static string EscaparValor(string p_valor)
+        {
+            if (string.IsNullOrEmpty(p_valor) || (p_valor.IndexOfAny(new[] { ';', '=', '\'', '"' }) < 0 && p_valor.Trim() == p_valor))
+                return p_valor;
+            return "\"" + p_valor.Replace("\"", "\"\"") + "\"";
         }
 
         public static IDbConnection ConectarOSalir(string p_usuario, string p_password, string p_bd, Action<string> p_error = null)
