@@ -6,17 +6,16 @@ namespace Dalrazo.Api
 {
     public class CronometroActionFilterAttribute : ActionFilterAttribute
     {
-        private Stopwatch crono;
-
         public override void OnActionExecuting(HttpActionContext actionContext)
         {
-            crono = Stopwatch.StartNew();
+            actionContext.Request.Properties[typeof(CronometroActionFilterAttribute).FullName] = Stopwatch.StartNew();
         }
 
         public override void OnActionExecuted(HttpActionExecutedContext actionExecutedContext)
         {
             base.OnActionExecuted(actionExecutedContext);
 
+            var crono = (Stopwatch)actionExecutedContext.Request.Properties[typeof(CronometroActionFilterAttribute).FullName];
             crono.Stop();
 
             Trace.WriteLine($"{actionExecutedContext.Request.RequestUri.PathAndQuery} ejecutado en {(decimal) crono.ElapsedMilliseconds / 1000} segundos");
