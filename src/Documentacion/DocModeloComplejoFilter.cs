@@ -136,10 +136,10 @@ namespace Dalrazo.Api.Documentacion
 					{
 						#region MODELO.PROPIEDAD
 						// Buscar el parametro y modelo informados
-						HttpParameterDescriptor v_parametro = v_parametros.First(p => string.Equals(p.ParameterName, v_nombreModelo, StringComparison.OrdinalIgnoreCase));
-						// First throws when no action parameter matches the model name. A property
+						HttpParameterDescriptor v_parametro = v_parametros.FirstOrDefault(p => string.Equals(p.ParameterName, v_nombreModelo, StringComparison.OrdinalIgnoreCase));
+						// When no action parameter matches the model name, no property is found. A property
 						// is matched by its documented name, ignoring case.
-						PropertyInfo v_propiedad = v_parametro.ParameterType.GetProperties().FirstOrDefault(p => string.Equals(ObtenerNombre(p), v_nombrePropiedad, StringComparison.OrdinalIgnoreCase));
+						PropertyInfo v_propiedad = v_parametro?.ParameterType.GetProperties().FirstOrDefault(p => string.Equals(ObtenerNombre(p), v_nombrePropiedad, StringComparison.OrdinalIgnoreCase));
 
 						// When no property matches, the parameter is left unchanged.
 						if (v_propiedad != null)
