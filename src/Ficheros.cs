@@ -133,7 +133,7 @@ namespace Dalrazo.Api
             {
                 if (p_formato == "imagen" || p_formato == "base64" || p_formato == "nombre")
                 {
-                    var v_url = $"{ConfigurationManager.AppSettings["url_api_ficheros"]}Documentos?path={p_ruta}";
+                    var v_url = $"{ConfigurationManager.AppSettings["url_api_ficheros"]}Documentos?path={Uri.EscapeDataString(p_ruta)}";
                     try
                     {
                         var v_ficheroResultado = UtilidadesWebApi.Invoca<Resultado<ApiFicherosResult>>("GET", v_url, null, null, TipoContenido.application__json, TipoContenido.Ninguno, null, Newtonsoft.Json.JsonConvert.DeserializeObject<Resultado<ApiFicherosResult>>);
