@@ -149,14 +149,17 @@ namespace Dalrazo.Api.Filtros
 					Siguiente(ref v_char);
 					//
 					var v_nodo = CompilarDistinto(ref v_char);
+					INodoFiltro v_positivos = v_nodo is NodoFiltroDistinto ? null : v_nodo;
+					INodoFiltro v_negativos = v_nodo is NodoFiltroDistinto ? v_nodo : null;
 					while(actual == Simbolo.Coma) {
 						Siguiente(ref v_char);
 						var v_nodoSubordinado = CompilarDistinto(ref v_char);
-						if(v_nodo is NodoFiltroDistinto || v_nodoSubordinado is NodoFiltroDistinto) {
-							v_nodo = new NodoFiltroY(v_nodo, v_nodoSubordinado);
+						if(v_nodoSubordinado is NodoFiltroDistinto) {
+							v_negativos = v_negativos == null ? v_nodoSubordinado : new NodoFiltroY(v_negativos, v_nodoSubordinado);
 						} else {
-							v_nodo = new NodoFiltroO(v_nodo, v_nodoSubordinado);
+							v_positivos = v_positivos == null ? v_nodoSubordinado : new NodoFiltroO(v_positivos, v_nodoSubordinado);
 						}
+						v_nodo = v_positivos == null ? v_negativos : v_negativos == null ? v_positivos : new NodoFiltroY(v_positivos, v_negativos);
 					}
 					if(actual != Simbolo.Fin)
 						throw new Exception(String.Format("Texto o carácter inesperado: '{0}'", lexema));
