@@ -837,7 +837,7 @@ namespace Dalrazo.Api
                 { typeof (float?), p_valor => EscapaValorNumerico<float>((float?)p_valor) },
                 { typeof (double?), p_valor => EscapaValorNumerico<double>((double?)p_valor) },
                 { typeof (DateTime?), p_valor => ((DateTime?)p_valor).HasValue ? string.Format("'{0:dd/MM/yyyy HH:mm:ss}'", ((DateTime?)p_valor).Value) : "null" },
-                { typeof (string), p_valor => "'" + ((string)p_valor).Replace("'", "''") + "'" },
+                { typeof (string), p_valor => p_valor == null ? "null" : "'" + ((string)p_valor).Replace("'", "''") + "'" },
             };
 
         /// <summary>
@@ -862,9 +862,13 @@ namespace Dalrazo.Api
             {
                 // Matching uses the parameter names of the SQL generator's method, not the
                 // argument positions. If no parameter has that name, FindIndex returns -1 and the
-                // indexing below throws IndexOutOfRangeException. This also happens for a bare
+                // matched text is kept as it is. This also happens for a bare
                 // "@".
                 int v_indice = Array.FindIndex(p_parametros, p_parametro => p_parametro.Name == p_coincidencia.Groups[1].Value);
+                if (v_indice < 0)
+                {
+                    return p_coincidencia.Value;
+                }
                 // p_args is built in the same order as the generator's parameters. For a lambda
                 // the compiler emits, that order matches its declared parameter list. A generator
                 // taking fewer parameters than the arguments passed leaves the trailing arguments
