@@ -84,7 +84,7 @@ namespace Dalrazo.Api.Impresion
 			                     "{5}&" +
 			                     "{6}&" +
 			                     "copies=1";
-			string paramsInforme = p_parametros.Select(p => string.Format("{0}={1}", p.Key, CodificarUrl(p.Value))).Aggregate((a, b) => a + "&" + b);
+			string paramsInforme = string.Join("&", p_parametros.Select(p => string.Format("{0}={1}", p.Key, CodificarUrl(p.Value))));
 			string paramsDestino = p_destino.Parametros.Select(p => string.Format("{0}={1}", p.Key, CodificarUrl(p.Value))).Aggregate((a, b ) => a + "&" + b);
 
 			string codServicio = CodificarUrl(this.usuario);
@@ -134,7 +134,7 @@ namespace Dalrazo.Api.Impresion
 		private static T Invoca<T>(string p_metodo, string p_uri, IDictionary<string, string> p_cabecera,
 			string p_datos, X509Certificate2 p_certificado, Func<string, T> p_conversor, string p_servidorDalrazo, int p_puerto, string p_servidorReports)
 		{
-			System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls;
+			System.Net.ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 			
 			HttpWebRequest peticion = (HttpWebRequest)WebRequest.Create(p_uri);
 			if (p_certificado != null) 
@@ -295,7 +295,7 @@ namespace Dalrazo.Api.Impresion
 				}
 
 				string flujoOracle = "{0} {1}/{2}@{3} {4} {5} copies=1 batch=yes";
-				string paramsInforme = p_parametros.Select(p => string.Format("{0}='{1}'", p.Key, EscaparComillas(p.Value))).Aggregate((a, b) => a + " " + b);
+				string paramsInforme = string.Join(" ", p_parametros.Select(p => string.Format("{0}='{1}'", p.Key, EscaparComillas(p.Value))));
 				string paramsDestino = p_destino.Parametros.Select(p => string.Format("{0}={1}", p.Key, p.Value)).Aggregate((a, b) => a + " " + b);
 
 				string flujoTraza = string.Format(flujoOracle, p_plantilla, this.usuario, "****", this.bd, paramsInforme, paramsDestino);
@@ -381,7 +381,11 @@ namespace Dalrazo.Api.Impresion
 					{
 						this.proceso.WaitForExit(this.tiempoEspera);
 					}
-					return File.ReadAllText(NombreFichero);
+					else
+					{
+						this.proceso.WaitForExit();
+					}
+					return File.ReadAllText(NombreFichero, Encoding.Default);
 				}
 				finally
 				{
