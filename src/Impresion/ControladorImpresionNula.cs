@@ -19,7 +19,7 @@ namespace Dalrazo.Api.Impresion
 		public object Imprimir(IDbTransaction p_transaccion, string p_plantilla, IDictionary<string, object> p_parametros, IDestinoImpresion p_destino)
 		{
 			string flujoOracle = "{0} {1} {2}";
-			string paramsInforme = p_parametros.Select(p => string.Format("{0}='{1}'", p.Key, p.Value)).Aggregate((a, b) => a + " " + b);
+			string paramsInforme = string.Join(" ", p_parametros.Select(p => string.Format("{0}='{1}'", p.Key, p.Value)));
 			string paramsDestino = p_destino.Parametros.Select(p => string.Format("{0}={1}", p.Key, p.Value)).Aggregate((a, b) => a + " " + b);
 
 			flujoOracle = string.Format(flujoOracle, p_plantilla, paramsInforme, paramsDestino);
