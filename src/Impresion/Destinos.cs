@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
 using HtmlAgilityPack;
 
 namespace Dalrazo.Api.Impresion
@@ -190,7 +191,7 @@ namespace Dalrazo.Api.Impresion
 		public object ProcesarResultado(object p_resultado)
 		{
 			Trace.WriteLine("Nombre Fichero :" + NombreFichero);
-			return File.ReadAllText(NombreFichero);
+			return File.ReadAllText(NombreFichero, Encoding.Default);
 		}
 	}
 }
