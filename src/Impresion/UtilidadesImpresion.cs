@@ -358,7 +358,7 @@ namespace Dalrazo.Api.Impresion
             try
             {
                 // The template is looked up under the key "OFERTAS".
-                plantilla = Ggautdoc_pkg.DAME_PLANTILLA(p_transaccion, p_empgrupo_cod, p_emp_cod, "OFERTAS", p_ggofetip_cod, p_opcion, "V", null, null);
+                plantilla = Ggautdoc_pkg.DAME_PLANTILLA(p_transaccion, p_empgrupo_cod, p_emp_cod, "OFERTAS", p_ggofetip_cod, p_opcion, p_tip_vc, null, null);
             }
             catch (Exception ex)
             {
