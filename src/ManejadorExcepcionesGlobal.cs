@@ -33,8 +33,8 @@ namespace Dalrazo.Api
                 if (v_ex is DalrazoException)
                     v_excepcion = ((DalrazoException)v_ex).Message ?? "";
                 else
-                    v_excepcion = $"[{v_ex.GetType().Name}] {v_ex.Message}\n\n{v_ex.StackTrace}";
-                Trace.WriteLine($"Error no capturado: {v_excepcion}");
+                    v_excepcion = $"[{v_ex.GetType().Name}] {v_ex.Message}";
+                Trace.WriteLine($"Error no capturado: {v_excepcion}\n\n{v_ex.StackTrace}");
                 context.Result = new OkNegotiatedContentResult<Resultado<Object>>(Resultado.EsError<Object>(v_excepcion, null), 
                     context.RequestContext.Configuration.Services.GetContentNegotiator(), context.Request, context.RequestContext.Configuration.Formatters);
             }
