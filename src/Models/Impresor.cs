@@ -37,8 +37,8 @@ namespace Dalrazo.Api.Models
         }
 
         /// <summary>
-        /// Children are printed with no parentheses, so an "o" nested inside a "," reads the same
-        /// as the reverse grouping once printed.
+        /// Children are printed with no parentheses; a "," node puts them around a nested "o" so
+        /// its grouping is kept once printed.
         /// </summary>
         public void Visitar(NodoFiltroO p_nodo)
         {
@@ -49,11 +49,17 @@ namespace Dalrazo.Api.Models
 
         public void Visitar(NodoFiltroY p_nodo)
         {
+            bool agruparPrimero = p_nodo.Primero is NodoFiltroO;
+            if (agruparPrimero) texto.Append("(");
             p_nodo.Primero.Aceptar(this);
+            if (agruparPrimero) texto.Append(")");
             // A comma is how "and" is written in the filter text, so "a,b" means both a and b must
             // match.
             texto.Append(",");
+            bool agruparSegundo = p_nodo.Segundo is NodoFiltroO;
+            if (agruparSegundo) texto.Append("(");
             p_nodo.Segundo.Aceptar(this);
+            if (agruparSegundo) texto.Append(")");
         }
 
         public void Visitar(NodoFiltroPatron p_nodo)
