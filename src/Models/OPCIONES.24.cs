@@ -44,13 +44,13 @@ namespace Dalrazo.Api.Models
                 {
                     // Desenvolvemos los parámetros
                     v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
-                        p_parametro.GetType() ?? typeof(object)))
+                        p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                     {
                         // Ajustamos el parámetro si son distintos los tipos
                         return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
-                            p_parametro.Tipo) : p_parametro.Valor;
+                            p_predeterminado.Tipo) : p_parametro.Valor;
                     })
                     .ToArray();
                 }
@@ -60,9 +60,9 @@ namespace Dalrazo.Api.Models
                 }
                 // The values are resolved once, when the delegate is built, and the array is
                 // captured. Later changes to the option lists do not reach an already returned
-                // delegate. Each call unboxes every value into its TArg type. A boxed value of
-                // another type, such as an int for a long argument, throws InvalidCastException at
-                // call time, not here.
+                // delegate. Each call unboxes every value into its TArg type. A configured value of
+                // another type, such as an int for a long argument, is converted to the default's
+                // type here, not at call time.
                 return (p_arg12, p_arg13) => p_func((TArg0)v_parametros[0], (TArg1)v_parametros[1],
                     (TArg2)v_parametros[2], (TArg3)v_parametros[3], (TArg4)v_parametros[4], (TArg5)v_parametros[5],
                     (TArg6)v_parametros[6], (TArg7)v_parametros[7], (TArg8)v_parametros[8], (TArg9)v_parametros[9],
@@ -113,13 +113,13 @@ namespace Dalrazo.Api.Models
             {
                 // Desenvolvemos los parámetros
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
-                    p_parametro.GetType() ?? typeof(object)))
+                    p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                     {
                         // Ajustamos el parámetro si son distintos los tipos
                         return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
-                            p_parametro.Tipo) : p_parametro.Valor;
+                            p_predeterminado.Tipo) : p_parametro.Valor;
                     })
                     .ToArray();
             }
@@ -128,9 +128,9 @@ namespace Dalrazo.Api.Models
                 // The name is in neither list, so only the caller's defaults are used.
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             }
-            // The values are resolved once and captured. Each call casts every value to its TArg
-            // type, so a configured value of a different boxed type throws InvalidCastException at
-            // call time.
+            // The values are resolved once and captured. A configured value of a different type is
+            // converted to the default's type first, and each call casts every value to its TArg
+            // type.
             return (p_arg12, p_arg13) => p_func((TArg0)v_parametros[0], (TArg1)v_parametros[1],
                 (TArg2)v_parametros[2], (TArg3)v_parametros[3], (TArg4)v_parametros[4], (TArg5)v_parametros[5],
                 (TArg6) v_parametros[6], (TArg7) v_parametros[7], (TArg8) v_parametros[8], (TArg9) v_parametros[9],
@@ -173,13 +173,13 @@ namespace Dalrazo.Api.Models
                 {
                     // Desenvolvemos los parámetros
                     v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
-                        p_parametro.GetType() ?? typeof(object)))
+                        p_parametro?.GetType() ?? typeof(object)))
                         .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                         .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                         {
                             // Ajustamos el parámetro si son distintos los tipos
                             return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
-                                p_parametro.Tipo) : p_parametro.Valor;
+                                p_predeterminado.Tipo) : p_parametro.Valor;
                         }).ToArray();
                 }
                 else
@@ -187,7 +187,7 @@ namespace Dalrazo.Api.Models
                     v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
                 }
                 // Only the last argument is left to the caller. The first thirteen are resolved
-                // once and cast on every call, so a mismatched boxed type fails at call time.
+                // once, converted to the default's type where it differs, and cast on every call.
                 return p_arg13 => p_func((TArg0)v_parametros[0], (TArg1)v_parametros[1],
                     (TArg2)v_parametros[2], (TArg3)v_parametros[3], (TArg4)v_parametros[4], (TArg5)v_parametros[5],
                     (TArg6)v_parametros[6], (TArg7)v_parametros[7], (TArg8)v_parametros[8], (TArg9)v_parametros[9],
@@ -237,13 +237,13 @@ namespace Dalrazo.Api.Models
             {
                 // Desenvolvemos los parámetros
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
-                    p_parametro.GetType() ?? typeof(object)))
+                    p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                     {
                         // Ajustamos el parámetro si son distintos los tipos
                         return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
-                            p_parametro.Tipo) : p_parametro.Valor;
+                            p_predeterminado.Tipo) : p_parametro.Valor;
                     })
                     .ToArray();
             }
@@ -252,8 +252,8 @@ namespace Dalrazo.Api.Models
                 // The name is in neither list, so only the caller's defaults are used.
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             }
-            // Only the last argument is left to the caller. The first thirteen are resolved once
-            // and cast on every call, so a mismatched boxed type fails at call time.
+            // Only the last argument is left to the caller. The first thirteen are resolved once,
+            // converted to the default's type where it differs, and cast on every call.
             return p_arg13 => p_func((TArg0)v_parametros[0], (TArg1)v_parametros[1],
                 (TArg2)v_parametros[2], (TArg3)v_parametros[3], (TArg4)v_parametros[4], (TArg5)v_parametros[5],
                 (TArg6) v_parametros[6], (TArg7) v_parametros[7], (TArg8) v_parametros[8], (TArg9) v_parametros[9],
@@ -297,13 +297,13 @@ namespace Dalrazo.Api.Models
                 {
                     // Desenvolvemos los parámetros
                     v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
-                        p_parametro.GetType() ?? typeof(object)))
+                        p_parametro?.GetType() ?? typeof(object)))
                         .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                         .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                         {
                             // Ajustamos el parámetro si son distintos los tipos
                             return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
-                                p_parametro.Tipo) : p_parametro.Valor;
+                                p_predeterminado.Tipo) : p_parametro.Valor;
                         }).ToArray();
                 }
                 else
@@ -311,7 +311,7 @@ namespace Dalrazo.Api.Models
                     v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
                 }
                 // Every argument is pre-filled, so the delegate takes none. All fourteen values
-                // are cast on each call, and a mismatched boxed type throws there.
+                // are converted to the default's type where it differs and cast on each call.
                 return () => p_func((TArg0)v_parametros[0], (TArg1)v_parametros[1],
                     (TArg2)v_parametros[2], (TArg3)v_parametros[3], (TArg4)v_parametros[4], (TArg5)v_parametros[5],
                     (TArg6)v_parametros[6], (TArg7)v_parametros[7], (TArg8)v_parametros[8], (TArg9)v_parametros[9],
@@ -362,13 +362,13 @@ namespace Dalrazo.Api.Models
             {
                 // Desenvolvemos los parámetros
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
-                    p_parametro.GetType() ?? typeof(object)))
+                    p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                     {
                         // Ajustamos el parámetro si son distintos los tipos
                         return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
-                            p_parametro.Tipo) : p_parametro.Valor;
+                            p_predeterminado.Tipo) : p_parametro.Valor;
                     })
                     .ToArray();
             }
@@ -378,7 +378,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             }
             // Every argument is pre-filled, so the delegate takes none. All fourteen values are
-            // cast on each call, and a mismatched boxed type throws there.
+            // converted to the default's type where it differs and cast on each call.
             return () => p_func((TArg0)v_parametros[0], (TArg1)v_parametros[1],
                 (TArg2)v_parametros[2], (TArg3)v_parametros[3], (TArg4)v_parametros[4], (TArg5)v_parametros[5],
                 (TArg6) v_parametros[6], (TArg7) v_parametros[7], (TArg8) v_parametros[8], (TArg9) v_parametros[9],
