@@ -43,14 +43,14 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo)
+                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo)
                         : p_parametro.Valor).ToArray()
                 : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The arguments are resolved once, when the wrapper is built, and every call of the
             // returned delegate reuses the same array. A change to the configuration after this
-            // point is not seen by an existing wrapper. The unboxing casts throw
-            // InvalidCastException when a configured value's runtime type differs from TArgN, for
-            // example a boxed int for a long. They throw NullReferenceException for a null that is
+            // point is not seen by an existing wrapper. A configured value whose runtime type
+            // differs from the default's type, for example a boxed int for a long, is converted
+            // to that type first. The unboxing casts throw NullReferenceException for a null that is
             // unboxed to a value type.
             return () => p_func((TArg0)parametros[0], (TArg1)parametros[1], (TArg2)parametros[2], (TArg3)parametros[3], (TArg4)parametros[4], (TArg5)parametros[5], (TArg6)parametros[6], (TArg7)parametros[7], (TArg8)parametros[8], (TArg9)parametros[9], (TArg10)parametros[10]);
         }
