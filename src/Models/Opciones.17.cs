@@ -42,12 +42,22 @@ namespace Dalrazo.Api.Models
             // If p_nombre is in both dictionaries, the desactivar entry supplies the values.
             // Desactivable checks the two dictionaries in the opposite order.
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The casts rely on each slot holding the default's runtime type or a converted value,
             // both assignable to TArg.
             return () => p_func((TArg0)v_parametros[0], (TArg1)v_parametros[1], (TArg2)v_parametros[2], (TArg3)v_parametros[3], (TArg4)v_parametros[4], (TArg5)v_parametros[5], (TArg6)v_parametros[6], (TArg7)v_parametros[7], (TArg8)v_parametros[8],     (TArg9)v_parametros[9], (TArg10)v_parametros[10], (TArg11)v_parametros[11]);
+        }
+
+        /// <summary>
+        /// Convierte un valor configurado al tipo de su valor predeterminado; un tipo Nullable se
+        /// convierte a su tipo subyacente y admite el valor nulo.
+        /// </summary>
+        private static object Convertir(object p_valor, Type p_tipo)
+        {
+            Type v_tipo = Nullable.GetUnderlyingType(p_tipo);
+            return p_valor == null && v_tipo != null ? null : Convert.ChangeType(p_valor, v_tipo ?? p_tipo);
         }
 
         /// <summary>
