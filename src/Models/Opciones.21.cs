@@ -38,7 +38,7 @@ namespace Dalrazo.Api.Models
         // [7, "x", true]. With stored ["7", "y", "false", "z"], the result is [7, "y", false] and
         // "z" is ignored.
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -80,7 +80,7 @@ namespace Dalrazo.Api.Models
         // Same merge as the one-argument form. With two defaults (a, b) and one stored value s,
         // the fixed arguments are (s converted to a's type, b).
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -118,7 +118,7 @@ namespace Dalrazo.Api.Models
         // Stored values beyond the second are ignored. Missing ones fall back to p_predeterminado0
         // and p_predeterminado1 in order.
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -157,7 +157,7 @@ namespace Dalrazo.Api.Models
         // Position i of the stored list always pairs with default i. Stored values cannot skip a
         // position to reach a later one.
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -194,7 +194,7 @@ namespace Dalrazo.Api.Models
         // For example, with defaults (0, "", false) and stored [3, "k"], the fixed arguments are
         // (3, "k", false).
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -232,7 +232,7 @@ namespace Dalrazo.Api.Models
       {
         // The result always has exactly four elements, whatever the length of Parametros.
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -268,7 +268,7 @@ namespace Dalrazo.Api.Models
       if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
       {
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -307,7 +307,7 @@ namespace Dalrazo.Api.Models
         // Conversion targets follow the runtime type of each default. For example, with a default
         // of 1 (int) and a stored "2", the result is the int 2.
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
