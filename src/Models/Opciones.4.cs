@@ -38,7 +38,7 @@ namespace Dalrazo.Api.Models
 				// stored value is typed as object. ToArray runs everything now, so any
 				// Convert.ChangeType exception is thrown while building, not when the function is
 				// called.
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -48,9 +48,8 @@ namespace Dalrazo.Api.Models
 				v_parametros = (from p_predeterminado in v_predeterminados
 					select p_predeterminado.Valor).ToArray();
 			}
-			// The casts run on every call. An unboxing cast needs the exact value type, so a
-			// stored value of a different numeric type throws InvalidCastException here, not at
-			// build time.
+			// The casts run on every call. An unboxing cast needs the exact value type, which
+			// the conversion to each default's type above has already provided.
 			return (TArg4 p_arg4) => p_func((TArg0)v_parametros[0], (TArg1)v_parametros[1], (TArg2)v_parametros[2], (TArg3)v_parametros[3], p_arg4);
 		}
 		/// <summary>
