@@ -37,9 +37,9 @@ namespace Dalrazo.Api.Models
 			// are used.
 			if ((activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -81,9 +81,9 @@ namespace Dalrazo.Api.Models
 			// least the enabled entry always exists at this point.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -123,9 +123,9 @@ namespace Dalrazo.Api.Models
 			// the defaults.
 			if ((activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -162,9 +162,9 @@ namespace Dalrazo.Api.Models
 			// matching default, and extra ones are dropped.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -199,9 +199,9 @@ namespace Dalrazo.Api.Models
 
 			if ((activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -256,9 +256,9 @@ namespace Dalrazo.Api.Models
 			// When the name is in both sets, the disabled entry's values are used.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -291,9 +291,9 @@ namespace Dalrazo.Api.Models
 			// names returned earlier, values come from the enabled entry or the defaults.
 			if ((activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -325,9 +325,9 @@ namespace Dalrazo.Api.Models
 			// keeps the remaining defaults.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -357,9 +357,9 @@ namespace Dalrazo.Api.Models
 
 			if ((activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -393,9 +393,9 @@ namespace Dalrazo.Api.Models
 			// exist.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
