@@ -55,7 +55,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -66,8 +66,8 @@ namespace Dalrazo.Api.Models
  
             // The closure captures v_parametros as resolved at this moment. Later changes to
             // activar or desactivar do not reach a function that has already been returned. A
-            // configured value whose type is not TArgN is not rejected while the function is
-            // built. It fails the cast here, on each call.
+            // configured value whose type differs from the default's is converted while the
+            // function is built. One that still is not TArgN fails the cast here, on each call.
             return (p_arg3, p_arg4, p_arg5, p_arg6) => p_func((TArg0) v_parametros[0], (TArg1) v_parametros[1],
                                                               (TArg2) v_parametros[2], p_arg3, p_arg4, p_arg5, p_arg6);
         }
@@ -112,15 +112,15 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
                 v_parametros = predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             }
  
-            // The four fixed values are cast on every call. A mismatched configured type surfaces
-            // here as an InvalidCastException.
+            // The four fixed values are cast on every call. A configured value that still is not
+            // TArgN after conversion surfaces here as an InvalidCastException.
             return (p_arg4, p_arg5, p_arg6) => p_func((TArg0) v_parametros[0], (TArg1) v_parametros[1],
                                                       (TArg2) v_parametros[2], (TArg3) v_parametros[3], p_arg4, p_arg5,
                                                       p_arg6);
@@ -171,7 +171,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -226,7 +226,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -282,7 +282,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -333,7 +333,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -384,7 +384,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -438,7 +438,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -492,7 +492,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_parametro.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
