@@ -49,7 +49,7 @@ namespace Dalrazo.Api.Models
 			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
-			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 			                             .ToArray()
 			                   : v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor)
 			                                      .ToArray();
