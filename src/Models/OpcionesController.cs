@@ -34,7 +34,7 @@ namespace Dalrazo.Api.Models
             // which is why opcion is assigned on every path into this branch.
             if ((desactivar != null && desactivar.TryGetValue(p_nombre, out var opcion)) || (activar != null && activar.TryGetValue(p_nombre, out opcion)))
                 parametros = opcion.Parametros
-                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro.GetType()??typeof(object)})
+                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
@@ -75,7 +75,7 @@ namespace Dalrazo.Api.Models
             // supplies values, and the desactivar test here never succeeds.
             if ((activar != null && activar.TryGetValue(p_nombre, out var opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out opcion)))
                 parametros = opcion.Parametros
-                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro.GetType()??typeof(object)})
+                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
@@ -111,7 +111,7 @@ namespace Dalrazo.Api.Models
             // desactivar values take precedence over activar values when the name is in both.
             if ((desactivar != null && desactivar.TryGetValue(p_nombre, out var opcion)) || (activar != null && activar.TryGetValue(p_nombre, out opcion)))
                 parametros = opcion.Parametros
-                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro.GetType()??typeof(object)})
+                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
@@ -147,7 +147,7 @@ namespace Dalrazo.Api.Models
             // After the early return, only activar can supply values here.
             if ((activar != null && activar.TryGetValue(p_nombre, out var opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out opcion)))
                 parametros = opcion.Parametros
-                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro.GetType()??typeof(object)})
+                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
@@ -184,7 +184,7 @@ namespace Dalrazo.Api.Models
             // desactivar values take precedence over activar values when the name is in both.
             if ((desactivar != null && desactivar.TryGetValue(p_nombre, out var opcion)) || (activar != null && activar.TryGetValue(p_nombre, out opcion)))
                 parametros = opcion.Parametros
-                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro.GetType()??typeof(object)})
+                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
@@ -220,7 +220,7 @@ namespace Dalrazo.Api.Models
             // After the early return, only activar can supply values here.
             if ((activar != null && activar.TryGetValue(p_nombre, out var opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out opcion)))
                 parametros = opcion.Parametros
-                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro.GetType()??typeof(object)})
+                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
@@ -262,7 +262,7 @@ namespace Dalrazo.Api.Models
             // desactivar values take precedence over activar values when the name is in both.
             if ((desactivar != null && desactivar.TryGetValue(p_nombre, out var opcion)) || (activar != null && activar.TryGetValue(p_nombre, out opcion)))
                 parametros = opcion.Parametros
-                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro.GetType()??typeof(object)})
+                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
@@ -292,7 +292,7 @@ namespace Dalrazo.Api.Models
             // After the early return, only activar can supply the configured value.
             if ((activar != null && activar.TryGetValue(p_nombre, out var opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out opcion)))
                 parametros = opcion.Parametros
-                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro.GetType()??typeof(object)})
+                    .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
