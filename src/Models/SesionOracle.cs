@@ -184,6 +184,7 @@ namespace Dalrazo.Api.Models {
 					});
 				}
 				catch (DalrazoException ex) {
+					v_conexion.Dispose();
 					Match match = Regex.Match(ex.Message, @"(\w*-\d*):\s(.*)");
 					if (match.Success)	throw new UnauthorizedAccessException(match.Groups[2].Value + " (" + match.Groups[1].Value + ", " + p_usuarioSuplantado + " en " + p_usuario + "@" + p_bd + ")");
 					throw new UnauthorizedAccessException(ex.Message + "; (" + p_usuarioSuplantado + " en " + p_usuario + "@" + p_bd + ")");
