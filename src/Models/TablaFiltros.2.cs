@@ -612,11 +612,10 @@ namespace Dalrazo.Api.Models
                     return 0;
                 }
 
-                // If exactly one side is missing, the result is a positive value whichever side it
-                // is.
+                // If exactly one side is missing, the missing side counts as the smaller one.
                 if (x.HasValue == false || y.HasValue == false)
                 {
-                    return Int32.MaxValue;
+                    return x.HasValue ? 1 : -1;
                 }
 
                 return x.Value.CompareTo(y.Value);
@@ -649,7 +648,7 @@ namespace Dalrazo.Api.Models
 
                         if (conversores.TryGetValue(typeof(Nullable<TPropiedad>), out Func<string, object> v_conversor) == false)
                         {
-                            v_conversor = p_busqueda => Convert.ChangeType(p_busqueda, typeof(Nullable<TPropiedad>));
+                            v_conversor = p_busqueda => String.IsNullOrEmpty(p_busqueda) ? null : Convert.ChangeType(p_busqueda, typeof(TPropiedad));
                         }
 
                         // On a nullable property, an empty or null exact search means "no value"
@@ -686,7 +685,7 @@ namespace Dalrazo.Api.Models
                         {
                             if (conversores.TryGetValue(typeof(Nullable<TPropiedad>), out Func<string, object> v_conversor) == false)
                             {
-                                v_conversor = p_busqueda => Convert.ChangeType(p_busqueda, typeof(Nullable<TPropiedad>));
+                                v_conversor = p_busqueda => String.IsNullOrEmpty(p_busqueda) ? null : Convert.ChangeType(p_busqueda, typeof(TPropiedad));
                             }
 
                             // The nullable parsers map empty text to null, so a record with no
