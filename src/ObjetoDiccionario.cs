@@ -14,6 +14,24 @@ namespace Dalrazo.Api
     {
         private readonly string entidad;
 
+        private static readonly Dictionary<Tuple<Type, string>, XmlSerializer> serializadores =
+            new Dictionary<Tuple<Type, string>, XmlSerializer>();
+
+        private static XmlSerializer ObtenerSerializador(Type p_tipo, string p_raiz)
+        {
+            var t_clave = Tuple.Create(p_tipo, p_raiz);
+            lock (serializadores)
+            {
+                XmlSerializer t_serializador;
+                if (!serializadores.TryGetValue(t_clave, out t_serializador))
+                {
+                    t_serializador = new XmlSerializer(p_tipo, new XmlRootAttribute(p_raiz));
+                    serializadores.Add(t_clave, t_serializador);
+                }
+                return t_serializador;
+            }
+        }
+
         public ObjetoDiccionario()
         {
         }
@@ -59,7 +77,7 @@ namespace Dalrazo.Api
                 {
                     // Nested dictionaries are wrapped in an element named after the key rather
                     // than after the type.
-                    var t_serializador = new XmlSerializer(t_valor, new XmlRootAttribute(par.Key));
+                    var t_serializador = ObtenerSerializador(t_valor, par.Key);
                     t_serializador.Serialize(p_writer, t_objetoDiccionario);
                     continue;
                 }
@@ -77,7 +95,7 @@ namespace Dalrazo.Api
                         // one gets a null root name; other items use the serializer's default
                         // root.
                         var t_serializadorHijo = t_diccionarioHijo != null
-                            ? new XmlSerializer(t_item.GetType(), new XmlRootAttribute(t_diccionarioHijo.entidad))
+                            ? ObtenerSerializador(t_item.GetType(), t_diccionarioHijo.entidad)
                             : new XmlSerializer(t_item.GetType());
                         t_serializadorHijo.Serialize(p_writer, t_item);
                     }
