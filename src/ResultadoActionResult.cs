@@ -117,24 +117,30 @@ namespace Dalrazo.Api
             var v_tiposADescartar = TiposADescartar.Value;
             Type v_tipo = p_objeto.GetType();
             var v_propiedades = v_tipo.GetProperties();
-            var v_valores = v_tipo.GetProperties().Select(p_propiedad => new { p_propiedad.Name, p_propiedad.PropertyType, Valor = p_propiedad.GetValue(p_objeto) });
+            var v_valores = v_tipo.GetProperties().Where(p_propiedad => p_propiedad.GetIndexParameters().Length == 0).Select(p_propiedad => new { p_propiedad.Name, p_propiedad.PropertyType, Valor = p_propiedad.GetValue(p_objeto) });
             var v_diccionario = new ObjetoDiccionario(p_entidad);
             foreach (var p_nv in v_valores)
             {
                 if (p_nv.PropertyType.IsPrimitive)
                     v_diccionario.Add(p_nv.Name, p_nv.Valor);
                 else if (p_nv.PropertyType.IsValueType && !v_tiposADescartar.Contains(p_nv.PropertyType))
-                    v_diccionario.Add(p_nv.Name, Convierte(p_nv.Name, p_nv.Valor));
+                {
+                    var v_subyacente = Nullable.GetUnderlyingType(p_nv.PropertyType) ?? p_nv.PropertyType;
+                    v_diccionario.Add(p_nv.Name, v_subyacente.IsEnum || v_subyacente.IsPrimitive || v_tiposADescartar.Contains(v_subyacente) ? p_nv.Valor : Convierte(p_nv.Name, p_nv.Valor));
+                }
                 else if (v_tiposADescartar.Contains(p_nv.PropertyType))
                     v_diccionario.Add(p_nv.Name, p_nv.Valor);
                 else if(p_nv.Valor != null)
                 {
                     if (p_nv.Valor.GetType().IsArray)
                     {
-                        var v_lista = ((object[])p_nv.Valor);
+                        var v_lista = ((Array)p_nv.Valor);
                         var v_lista2 = new object[v_lista.Length];
                         for(int i=0; i < v_lista2.Length; i++)
-                            v_lista2[i] = Convierte(v_lista[i].GetType().Name, v_lista[i]);
+                        {
+                            var v_elemento = v_lista.GetValue(i);
+                            v_lista2[i] = v_elemento == null || v_elemento.GetType().IsPrimitive || v_elemento.GetType().IsEnum || v_tiposADescartar.Contains(v_elemento.GetType()) ? v_elemento : Convierte(v_elemento.GetType().Name, v_elemento);
+                        }
                         v_diccionario.Add(p_nv.Name, v_lista2);
                     }
                     else
@@ -143,6 +149,8 @@ namespace Dalrazo.Api
             }
             return v_diccionario;
         }
+
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, System.Xml.Serialization.XmlSerializer> Serializadores = new System.Collections.Concurrent.ConcurrentDictionary<string, System.Xml.Serialization.XmlSerializer>();
 
         public Task<HttpResponseMessage> ExecuteAsync(CancellationToken cancellationToken)
         {
@@ -155,7 +163,7 @@ namespace Dalrazo.Api
                 {
                     // Convertir el resultado en diccionario
                     var v_diccionario = Convierte(v_rootName, resultado);
-                    var v_serializador = new System.Xml.Serialization.XmlSerializer(typeof(ObjetoDiccionario), new System.Xml.Serialization.XmlRootAttribute(v_rootName));
+                    var v_serializador = Serializadores.GetOrAdd(v_rootName, p_nombre => new System.Xml.Serialization.XmlSerializer(typeof(ObjetoDiccionario), new System.Xml.Serialization.XmlRootAttribute(p_nombre)));
                     v_serializador.Serialize(v_escritor, v_diccionario);
                     return Task.FromResult(
                        new HttpResponseMessage()
