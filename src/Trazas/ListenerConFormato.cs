@@ -44,12 +44,12 @@ namespace Dalrazo.Api.Trazas
                                  .Replace("\f", String.Format("... .- .-.. - ---{0} - ", DateTime.Now.ToString()))
                                  .Replace("... .- .-.. - ---", Environment.NewLine);
 
-            // At the start of a line the timestamped text goes out as a line, and the same text is
-            // then written again without the prefix.
+            // At the start of a line the text goes out with the timestamp prefix; otherwise it is
+            // written as is.
             if (salto)
-                listener.WriteLine(String.Format("{0} - {1}", DateTime.Now, p_mensaje));
-
-            listener.Write(p_mensaje);
+                listener.Write(String.Format("{0} - {1}", DateTime.Now, p_mensaje));
+            else
+                listener.Write(p_mensaje);
             salto = p_mensaje.EndsWith(Environment.NewLine);
         }
 
@@ -60,10 +60,12 @@ namespace Dalrazo.Api.Trazas
                                  .Replace("\f", String.Format("... .- .-.. - ---{0} - ", DateTime.Now.ToString()))
                                  .Replace("... .- .-.. - ---", Environment.NewLine);
 
-            // WriteLine output is emitted only when at the start of a line; a WriteLine that
-            // follows an unterminated Write is dropped.
+            // WriteLine output gets the timestamp prefix only when at the start of a line; a
+            // WriteLine that follows an unterminated Write continues that line.
             if (salto)
                 listener.WriteLine(String.Format("{0} - {1}", DateTime.Now, p_mensaje));
+            else
+                listener.WriteLine(p_mensaje);
 
             salto = true;
         }
