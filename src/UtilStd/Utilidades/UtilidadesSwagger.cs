@@ -49,6 +49,8 @@ namespace Dalrazo.Api.UtilStd.Utilidades
                 // An unparsable port sets port to 0 rather than keeping the request's own port.
                 Int32.TryParse(portString, out port);
             }
+            else if (req.Headers.Contains("X-Forwarded-Host"))
+                port = schema.Equals("https", StringComparison.InvariantCultureIgnoreCase) ? 443 : 80;
 
             System.Diagnostics.Trace.WriteLine("Host: " + schema + "://" + host + ":" + port.ToString() + rutaBase);
 
