@@ -139,7 +139,7 @@ namespace Dalrazo.Api
             }
 
             // Sólo cacheamos las llamadas GET porque son sólo consultas
-            if (request.Method != HttpMethod.Get || actionExecutedContext.Response?.Content == null)
+            if (request.Method != HttpMethod.Get || actionExecutedContext.Response?.Content == null || !actionExecutedContext.Response.IsSuccessStatusCode)
             {
                 return;
             }
