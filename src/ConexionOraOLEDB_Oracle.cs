@@ -43,7 +43,7 @@ namespace Dalrazo.Api
                 p_error = Console.WriteLine;
 
             Trace.WriteLine("Conectando a la base de datos");
-            return Conectar(string.Format(p_cadenaConexion, p_usuario, p_password, p_bd), p_error);
+            return Conectar(string.Format(p_cadenaConexion, ConexionOleDb.EscaparValor(p_usuario), ConexionOleDb.EscaparValor(p_password), p_bd), p_error);
         }
 
         public static IDbConnection ConectarOSalir(string p_usuario, string p_password, string p_bd, Action<string> p_error)
