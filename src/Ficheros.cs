@@ -199,7 +199,7 @@ namespace Dalrazo.Api
         /// <returns>Datos de imagen.</returns>
         public static ApiFicherosResult ObtenerDatosImagen(String p_ruta)
         {
-            var v_url = $"{ConfigurationManager.AppSettings["url_api_ficheros"]}Documentos?path={p_ruta}";
+            var v_url = $"{ConfigurationManager.AppSettings["url_api_ficheros"]}Documentos?path={Uri.EscapeDataString(p_ruta)}";
             try
             {
                 var v_ficheroResultado = UtilidadesWebApi.Invoca<Resultado<ApiFicherosResult>>("GET", v_url, null, null, TipoContenido.application__json, TipoContenido.Ninguno, null, Newtonsoft.Json.JsonConvert.DeserializeObject<Resultado<ApiFicherosResult>>);
