@@ -389,9 +389,15 @@ namespace Dalrazo.Api.Filtros
 
 			public void Visitar(NodoFiltroY p_nodo)
 			{
+				bool agruparPrimero = p_nodo.Primero is NodoFiltroO;
+				if (agruparPrimero) texto.Append("(");
 				p_nodo.Primero.Aceptar(this);
+				if (agruparPrimero) texto.Append(")");
 				texto.Append(" y ");
+				bool agruparSegundo = p_nodo.Segundo is NodoFiltroO;
+				if (agruparSegundo) texto.Append("(");
 				p_nodo.Segundo.Aceptar(this);
+				if (agruparSegundo) texto.Append(")");
 			}
 
 			public void Visitar(NodoFiltroPatron p_nodo)
