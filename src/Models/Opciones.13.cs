@@ -38,7 +38,7 @@ namespace Dalrazo.Api.Models
                 // Configured values beyond the number of slots are dropped by Take. Missing ones
                 // are filled from the defaults by Skip. With 2 configured values and 4 defaults,
                 // the result is configured[0], configured[1], default[2], default[3].
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof (object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -85,7 +85,7 @@ namespace Dalrazo.Api.Models
                 // Same fill and convert rules as in Activable. Extra configured values are
                 // dropped, missing ones come from the defaults, and mismatched types go through
                 // Convert.ChangeType. A failure throws now rather than on the call.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof (object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -125,7 +125,7 @@ namespace Dalrazo.Api.Models
             {
                 // At most five configured values are used. Shorter lists are padded from the
                 // defaults, and type mismatches are converted with Convert.ChangeType.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof (object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -161,7 +161,7 @@ namespace Dalrazo.Api.Models
                 desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
                 // Same truncate, pad and convert steps, over five slots.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof (object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -199,7 +199,7 @@ namespace Dalrazo.Api.Models
             {
                 // Six slots. Configured values past the sixth are ignored, and missing ones take
                 // the defaults.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -236,7 +236,7 @@ namespace Dalrazo.Api.Models
                 desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
                 // Six slots, filled and converted as in the other overloads.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -274,7 +274,7 @@ namespace Dalrazo.Api.Models
             {
                 // Seven slots. A configured list of 9 keeps its first 7, and a list of 3 takes
                 // defaults 3 to 6.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -314,7 +314,7 @@ namespace Dalrazo.Api.Models
             {
                 // Seven slots, with the same truncate, pad and convert rules. A conversion failure
                 // throws while the function is being built.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();

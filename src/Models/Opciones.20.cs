@@ -44,7 +44,7 @@ namespace Dalrazo.Api.Models {
         // converted makes ChangeType throw here, when the function is created, not when it is
         // called.
         v_parametros = v_valor.Parametros
-          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
           .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -97,7 +97,7 @@ namespace Dalrazo.Api.Models {
         // covered. The result always has exactly twelve items. Conversion happens only where the
         // runtime types differ.
         v_parametros = v_valor.Parametros
-          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
           .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -141,7 +141,7 @@ namespace Dalrazo.Api.Models {
         // The count of configured values may be smaller than twelve, and the defaults cover the
         // rest. Beyond twelve, the extra values are ignored.
         v_parametros = v_valor.Parametros
-          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
           .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -187,7 +187,7 @@ namespace Dalrazo.Api.Models {
         // thirteen defaults, positions 0 and 1 come from the configuration and positions 2 to 12
         // from the defaults.
         v_parametros = v_valor.Parametros
-          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
           .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -230,7 +230,7 @@ namespace Dalrazo.Api.Models {
       // The activar entry is looked up before desactivar.
       if ((activar != null && activar.TryGetValue(p_nombre, out v_valor)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_valor))) {
         v_parametros = v_valor.Parametros
-          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
           .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -278,7 +278,7 @@ namespace Dalrazo.Api.Models {
         // differs. With configured ["3"] and default int 0, the bound value is 3. An empty
         // configured list keeps the default.
         v_parametros = v_valor.Parametros
-          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+          .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
           .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)

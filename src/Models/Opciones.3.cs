@@ -65,7 +65,7 @@ namespace Dalrazo.Api.Models
                 // the result to the number of defaults. Example: defaults (5, "x") and configured
                 // ["7"] give ("7", "x"), and "7" is then converted to the Int32 7. A third
                 // configured value would be dropped by Take and never reach p_func.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -138,7 +138,7 @@ namespace Dalrazo.Api.Models
                 // typeof(TArgN). Example: with TArg0 = object and a default of 5, a configured "7"
                 // is converted to Int32. Convert.ChangeType throws when the value cannot be
                 // converted to that type.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -212,7 +212,7 @@ namespace Dalrazo.Api.Models
                 // type. When the types are equal, the value is passed through as is. Example:
                 // configured [1, 2] over defaults (0, 0, 0, 0) gives (1, 2, 0, 0), with no
                 // conversion.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -323,7 +323,7 @@ namespace Dalrazo.Api.Models
                 // Only one slot exists, so only the first configured value is used. Example:
                 // configured ["3", "4"] with default 0 keeps only "3" and converts it to Int32 3.
                 // An empty Parametros array leaves the default in place.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -385,7 +385,7 @@ namespace Dalrazo.Api.Models
                 // With one default, the trimming by Take keeps exactly one value. Example:
                 // configured [] gives the default, and configured ["9"] over a default of 1L is
                 // converted to Int64 9.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -449,7 +449,7 @@ namespace Dalrazo.Api.Models
                 // Double 20.0 is converted because its type differs from Int32. A value that does
                 // not fit Int32 makes Convert.ChangeType throw while the function is being built,
                 // not when it is called.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -513,7 +513,7 @@ namespace Dalrazo.Api.Models
                 // Configured values are paired by position with the defaults. Example: configured
                 // ["x", 5] over defaults (null string, 0) gives ("x", 5). The null default makes
                 // typeof(TArg0), here String, the target type for the first slot.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -578,7 +578,7 @@ namespace Dalrazo.Api.Models
             {
                 // Three slots are filled from configuration first, then from defaults. Example:
                 // configured [1] over defaults (0, "b", true) gives (1, "b", true).
-                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -645,7 +645,7 @@ namespace Dalrazo.Api.Models
             {
                 // At most three configured values are kept. Any further ones are cut off by Take
                 // before the type conversion runs.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -715,7 +715,7 @@ namespace Dalrazo.Api.Models
                 // Example: configured [1, 2] over defaults (0, 0, "c", false) gives (1, 2, "c",
                 // false). The array is resolved once and shared by every call of the returned
                 // function.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro.GetType() ?? typeof(object)))
+                v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();

@@ -51,7 +51,7 @@ namespace Dalrazo.Api.Models
                 // Parametros {5, "b", false, 9}, the fourth value is dropped. An empty Parametros
                 // gives the defaults unchanged.
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -108,7 +108,7 @@ namespace Dalrazo.Api.Models
                 // Configured parameters come first and defaults pad the rest, up to four values.
                 // For example, Parametros {"x", 2} with defaults (a, b, c, d) gives "x", 2, c, d.
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -167,7 +167,7 @@ namespace Dalrazo.Api.Models
                 // The values are padded with defaults and trimmed to four, as in the other
                 // overloads. Positions beyond the configured parameters keep the default value.
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -222,7 +222,7 @@ namespace Dalrazo.Api.Models
                 // For example, with five defaults and three configured parameters, positions 3 and
                 // 4 keep their defaults.
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -278,7 +278,7 @@ namespace Dalrazo.Api.Models
                 (activar != null && activar.TryGetValue(p_nombre, out opcion)))
             {
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -329,7 +329,7 @@ namespace Dalrazo.Api.Models
                 (desactivar != null && desactivar.TryGetValue(p_nombre, out opcion)))
             {
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -380,7 +380,7 @@ namespace Dalrazo.Api.Models
                 (activar != null && activar.TryGetValue(p_nombre, out opcion)))
             {
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -434,7 +434,7 @@ namespace Dalrazo.Api.Models
                 (activar != null && activar.TryGetValue(p_nombre, out opcion)))
             {
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -488,7 +488,7 @@ namespace Dalrazo.Api.Models
                 (desactivar != null && desactivar.TryGetValue(p_nombre, out opcion)))
             {
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>

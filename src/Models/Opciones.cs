@@ -754,7 +754,7 @@ namespace Dalrazo.Api.Models
                 // Request arguments fill the slots in order. Missing slots take their defaults,
                 // and extra arguments are dropped by Take. For example, with two defaults (d0, d1)
                 // and "+x(5)", the result is [5, d1].
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
@@ -795,7 +795,7 @@ namespace Dalrazo.Api.Models
             // in both dictionaries.
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out opcion)) ||
                 (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out opcion))) {
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
@@ -866,7 +866,7 @@ namespace Dalrazo.Api.Models
             object[] v_parametros;
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out opcion)) ||
                 (this.activar != null && this.activar.TryGetValue(p_nombre, out opcion))) {
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
@@ -903,7 +903,7 @@ namespace Dalrazo.Api.Models
             object[] v_parametros;
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out opcion)) ||
                 (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out opcion))) {
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
@@ -943,7 +943,7 @@ namespace Dalrazo.Api.Models
             object[] v_parametros;
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out opcion)) ||
                 (this.activar != null && this.activar.TryGetValue(p_nombre, out opcion))) {
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
@@ -985,7 +985,7 @@ namespace Dalrazo.Api.Models
             object[] v_parametros;
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out opcion)) ||
                 (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out opcion))) {
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
