@@ -49,7 +49,7 @@ namespace Dalrazo.Api.Models
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                     {
                         // Ajustamos el parámetro si son distintos los tipos
-                        return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
+                        return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor,
                             p_predeterminado.Tipo) : p_parametro.Valor;
                     })
                     .ToArray();
@@ -118,7 +118,7 @@ namespace Dalrazo.Api.Models
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                     {
                         // Ajustamos el parámetro si son distintos los tipos
-                        return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
+                        return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor,
                             p_predeterminado.Tipo) : p_parametro.Valor;
                     })
                     .ToArray();
@@ -178,7 +178,7 @@ namespace Dalrazo.Api.Models
                         .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                         {
                             // Ajustamos el parámetro si son distintos los tipos
-                            return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
+                            return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor,
                                 p_predeterminado.Tipo) : p_parametro.Valor;
                         }).ToArray();
                 }
@@ -242,7 +242,7 @@ namespace Dalrazo.Api.Models
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                     {
                         // Ajustamos el parámetro si son distintos los tipos
-                        return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
+                        return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor,
                             p_predeterminado.Tipo) : p_parametro.Valor;
                     })
                     .ToArray();
@@ -302,7 +302,7 @@ namespace Dalrazo.Api.Models
                         .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                         {
                             // Ajustamos el parámetro si son distintos los tipos
-                            return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
+                            return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor,
                                 p_predeterminado.Tipo) : p_parametro.Valor;
                         }).ToArray();
                 }
@@ -367,7 +367,7 @@ namespace Dalrazo.Api.Models
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                     {
                         // Ajustamos el parámetro si son distintos los tipos
-                        return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor,
+                        return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor,
                             p_predeterminado.Tipo) : p_parametro.Valor;
                     })
                     .ToArray();

@@ -53,7 +53,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(
-                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -117,7 +117,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(
-                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -169,7 +169,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(
-                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -223,7 +223,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(
-                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -279,7 +279,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(
-                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -338,7 +338,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(
-                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -396,7 +396,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(
-                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -459,7 +459,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(
-                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -522,7 +522,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(
-                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else

@@ -44,7 +44,7 @@ namespace Dalrazo.Api.Models
       // Parametros array also throws here.
       object[] parametros = (desactivar != null && desactivar.TryGetValue(p_nombre, out _opcion)) || (activar != null && activar.TryGetValue(p_nombre, out _opcion))
         ? _opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
-            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
+            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
         : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
       // The parameters are computed once and captured. Later changes to activar or desactivar do
       // not affect a function already returned. Each cast unboxes; a null in a value-type slot
@@ -82,7 +82,7 @@ namespace Dalrazo.Api.Models
       // entry when there is one, and otherwise from the defaults alone.
       object[] parametros = (activar != null && activar.TryGetValue(p_nombre, out _opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out _opcion))
         ? _opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
-            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
+            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
         : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
       // The captured array is shared by every call of the returned function.
       return new System.Func<TArg9, TResultado>((p_arg9) => p_func.Invoke((TArg0)parametros[0], (TArg1)parametros[1], (TArg2)parametros[2], (TArg3)parametros[3], (TArg4)parametros[4], (TArg5)parametros[5], (TArg6)parametros[6], (TArg7)parametros[7], (TArg8)parametros[8], p_arg9));
@@ -115,7 +115,7 @@ namespace Dalrazo.Api.Models
       // here, not when the function is called.
       object[] parametros = (desactivar != null && desactivar.TryGetValue(p_nombre, out _opcion)) || (activar != null && activar.TryGetValue(p_nombre, out _opcion))
         ? _opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
-            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
+            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
         : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
       return new System.Func<TArg8, TArg9, TResultado>((p_arg8, p_arg9) => p_func.Invoke((TArg0)parametros[0], (TArg1)parametros[1], (TArg2)parametros[2], (TArg3)parametros[3], (TArg4)parametros[4], (TArg5)parametros[5], (TArg6)parametros[6], (TArg7)parametros[7], p_arg8, p_arg9));
     }
@@ -146,7 +146,7 @@ namespace Dalrazo.Api.Models
       // match after the guard.
       object[] parametros = (activar != null && activar.TryGetValue(p_nombre, out _opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out _opcion))
         ? _opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
-            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
+            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
         : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
       return new System.Func<TArg8, TArg9, TResultado>((p_arg8, p_arg9) => p_func.Invoke((TArg0)parametros[0], (TArg1)parametros[1], (TArg2)parametros[2], (TArg3)parametros[3], (TArg4)parametros[4], (TArg5)parametros[5], (TArg6)parametros[6], (TArg7)parametros[7], p_arg8, p_arg9));
     }
@@ -176,7 +176,7 @@ namespace Dalrazo.Api.Models
       // activar's parameters.
       object[] parametros = (desactivar != null && desactivar.TryGetValue(p_nombre, out _opcion)) || (activar != null && activar.TryGetValue(p_nombre, out _opcion))
         ? _opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
-            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
+            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
         : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
       return new System.Func<TArg7, TArg8, TArg9, TResultado>((p_arg7, p_arg8, p_arg9) => p_func.Invoke((TArg0)parametros[0], (TArg1)parametros[1], (TArg2)parametros[2], (TArg3)parametros[3], (TArg4)parametros[4], (TArg5)parametros[5], (TArg6)parametros[6], p_arg7, p_arg8, p_arg9));
     }
@@ -204,7 +204,7 @@ namespace Dalrazo.Api.Models
       // Values come from the activar entry when present, with defaults for the remaining slots.
       object[] parametros = (activar != null && activar.TryGetValue(p_nombre, out _opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out _opcion))
         ? _opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
-            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
+            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
         : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
       return new System.Func<TArg7, TArg8, TArg9, TResultado>((p_arg7, p_arg8, p_arg9) => p_func.Invoke((TArg0)parametros[0], (TArg1)parametros[1], (TArg2)parametros[2], (TArg3)parametros[3], (TArg4)parametros[4], (TArg5)parametros[5], (TArg6)parametros[6], p_arg7, p_arg8, p_arg9));
     }
@@ -233,7 +233,7 @@ namespace Dalrazo.Api.Models
       // it into 5. A non-numeric string there throws here.
       object[] parametros = (desactivar != null && desactivar.TryGetValue(p_nombre, out _opcion)) || (activar != null && activar.TryGetValue(p_nombre, out _opcion))
         ? _opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
-            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
+            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
         : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
       return new System.Func<TArg6, TArg7, TArg8, TArg9, TResultado>((p_arg6, p_arg7, p_arg8, p_arg9) => p_func.Invoke((TArg0)parametros[0], (TArg1)parametros[1], (TArg2)parametros[2], (TArg3)parametros[3], (TArg4)parametros[4], (TArg5)parametros[5], p_arg6, p_arg7, p_arg8, p_arg9));
     }
@@ -261,7 +261,7 @@ namespace Dalrazo.Api.Models
       // given, with no conversion.
       object[] parametros = (activar != null && activar.TryGetValue(p_nombre, out _opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out _opcion))
         ? _opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
-            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
+            .Concat(predeterminados.Skip(_opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray()
         : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
       return new System.Func<TArg6, TArg7, TArg8, TArg9, TResultado>((p_arg6, p_arg7, p_arg8, p_arg9) => p_func.Invoke((TArg0)parametros[0], (TArg1)parametros[1], (TArg2)parametros[2], (TArg3)parametros[3], (TArg4)parametros[4], (TArg5)parametros[5], p_arg6, p_arg7, p_arg8, p_arg9));
     }

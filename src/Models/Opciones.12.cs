@@ -120,7 +120,7 @@ namespace Dalrazo.Api.Models
 						// configured string "5" against an int default becomes 5, while "abc"
 						// throws FormatException here, before any delegate is returned.
 						if (p_parametro.Tipo != p_predeterminado.Tipo)
-							return Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo);
+							return Convertir(p_parametro.Valor, p_predeterminado.Tipo);
 						else
 							return p_parametro.Valor;
 					})
@@ -235,7 +235,7 @@ namespace Dalrazo.Api.Models
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
 					{
 						if (p_parametro.Tipo != p_predeterminado.Tipo)
-							return Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo);
+							return Convertir(p_parametro.Valor, p_predeterminado.Tipo);
 						else
 							return p_parametro.Valor;
 					})
@@ -330,7 +330,7 @@ namespace Dalrazo.Api.Models
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
 					{
 						if (p_parametro.Tipo != p_predeterminado.Tipo)
-							return Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo);
+							return Convertir(p_parametro.Valor, p_predeterminado.Tipo);
 						else
 							return p_parametro.Valor;
 					})
@@ -383,7 +383,7 @@ namespace Dalrazo.Api.Models
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
 					{
 						if (p_parametro.Tipo != p_predeterminado.Tipo)
-							return Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo);
+							return Convertir(p_parametro.Valor, p_predeterminado.Tipo);
 						else
 							return p_parametro.Valor;
 					})
@@ -446,7 +446,7 @@ namespace Dalrazo.Api.Models
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
 					{
 						if (p_parametro.Tipo != p_predeterminado.Tipo)
-							return Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo);
+							return Convertir(p_parametro.Valor, p_predeterminado.Tipo);
 						else
 							return p_parametro.Valor;
 					})
@@ -503,7 +503,7 @@ namespace Dalrazo.Api.Models
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
 					{
 						if (p_parametro.Tipo != p_predeterminado.Tipo)
-							return Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo);
+							return Convertir(p_parametro.Valor, p_predeterminado.Tipo);
 						else
 							return p_parametro.Valor;
 					})
@@ -572,7 +572,7 @@ namespace Dalrazo.Api.Models
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
 					{
 						if (p_parametro.Tipo != p_predeterminado.Tipo)
-							return Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo);
+							return Convertir(p_parametro.Valor, p_predeterminado.Tipo);
 						else
 							return p_parametro.Valor;
 					})
@@ -635,7 +635,7 @@ namespace Dalrazo.Api.Models
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
 					{
 						if (p_parametro.Tipo != p_predeterminado.Tipo)
-							return Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo);
+							return Convertir(p_parametro.Valor, p_predeterminado.Tipo);
 						else
 							return p_parametro.Valor;
 					})

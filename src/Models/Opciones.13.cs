@@ -41,7 +41,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
-                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -88,7 +88,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
-                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -128,7 +128,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
-                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -164,7 +164,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
-                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -202,7 +202,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
-                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -239,7 +239,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
-                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -277,7 +277,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
-                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -317,7 +317,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
-                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {

@@ -43,7 +43,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo)
                         : p_parametro.Valor).ToArray()
                 : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The arguments are resolved once, when the wrapper is built, and every call of the
@@ -99,7 +99,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo)
                         : p_parametro.Valor).ToArray()
                 : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // Only the leading argument is fixed by the configuration. The remaining ones come
@@ -125,7 +125,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo)
                         : p_parametro.Valor).ToArray()
                 : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             return (p_arg1, p_arg2, p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8, p_arg9, p_arg10, p_arg11) => p_func((TArg0)parametros[0], p_arg1, p_arg2, p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8, p_arg9, p_arg10, p_arg11);
@@ -152,7 +152,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo)
                         : p_parametro.Valor).ToArray()
                 : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             return (p_arg2, p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8, p_arg9, p_arg10, p_arg11) => p_func((TArg0)parametros[0], (TArg1)parametros[1], p_arg2, p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8, p_arg9, p_arg10, p_arg11);
@@ -177,7 +177,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo)
                         : p_parametro.Valor).ToArray()
                 : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             return (p_arg2, p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8, p_arg9, p_arg10, p_arg11) => p_func((TArg0)parametros[0], (TArg1)parametros[1], p_arg2, p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8, p_arg9, p_arg10, p_arg11);
@@ -203,7 +203,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo)
                         : p_parametro.Valor).ToArray()
                 : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             return (p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8, p_arg9, p_arg10, p_arg11) => p_func((TArg0)parametros[0], (TArg1)parametros[1], (TArg2)parametros[2], p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8, p_arg9, p_arg10, p_arg11);
@@ -229,7 +229,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo)
                         : p_parametro.Valor).ToArray()
                 : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             return (p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8, p_arg9, p_arg10, p_arg11) => p_func((TArg0)parametros[0], (TArg1)parametros[1], (TArg2)parametros[2], p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8, p_arg9, p_arg10, p_arg11);
@@ -256,7 +256,7 @@ namespace Dalrazo.Api.Models
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo)
                         : p_parametro.Valor).ToArray()
                 : predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // A configured list shorter than four entries leaves the trailing fixed positions at

@@ -43,7 +43,7 @@ namespace Dalrazo.Api.Models
 				// slot goes through Convert.ChangeType, so "5" with an int default becomes 5. A
 				// value that is not IConvertible and differs in type throws, and so does a null
 				// value for a value-type slot.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -91,7 +91,7 @@ namespace Dalrazo.Api.Models
 				// Configured values go left to right, with defaults for the remaining slots out of
 				// five. Surplus values are ignored. Mismatched types are converted with
 				// Convert.ChangeType, which throws on values it cannot convert.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -134,7 +134,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Same binding as above. A null configured value is typed as object, so it is
 				// converted to the slot type, which fails for value-type slots.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -174,7 +174,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Configured values fill slots 0 to 5 in order, with defaults after them. Anything
 				// beyond six is dropped.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -215,7 +215,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Binding is by position. Three configured values against six defaults keep
 				// defaults 3 to 5.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -256,7 +256,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Configured values beyond seven are ignored. Missing ones take the defaults, and
 				// mismatched types are converted.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -297,7 +297,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Same positional binding over seven slots. A failed conversion throws here, at
 				// wrap time, not when the returned function runs.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -339,7 +339,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Configured values fill slots 0 to 7 in order, and defaults fill any remaining
 				// slots. Conversion errors surface here.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{

@@ -35,7 +35,7 @@ namespace Dalrazo.Api.Models {
                 // 3-7 from p_predeterminado3..7. With 10 configured values, only the first 8 are
                 // used. Zip then pairs each chosen value with the default at the same index, so
                 // every value is converted to that slot's expected type.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 // With no configured option, the defaults are passed exactly as given and no
@@ -96,7 +96,7 @@ namespace Dalrazo.Api.Models {
                 // when a number is out of range for the target (OverflowException). All of these
                 // surface here, when the wrapper is built, not when it is called. Parametros must
                 // be non-null, because its Length is read.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
@@ -149,8 +149,8 @@ namespace Dalrazo.Api.Models {
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))) {
                 // The same slot filling and conversion apply as in the other overloads. A
                 // Nullable<T> slot with a null default has a Nullable<T> expected type, which
-                // Convert.ChangeType cannot target.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                // Convertir turns into T.
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
@@ -200,7 +200,7 @@ namespace Dalrazo.Api.Models {
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))) {
                 // Ten slots: configured values beyond the tenth are dropped, and missing ones take
                 // defaults from that index on.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
@@ -248,7 +248,7 @@ namespace Dalrazo.Api.Models {
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))) {
                 // Parameters come from activar, because a name in desactivar has already returned
                 // null.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
@@ -298,7 +298,7 @@ namespace Dalrazo.Api.Models {
             // parameters from the desactivar entry.
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))) {
                 // With eleven slots, 4 configured values fill slots 0-3 and defaults fill 4-10.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
@@ -349,7 +349,7 @@ namespace Dalrazo.Api.Models {
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))) {
                 // Conversion failures are thrown here, when the wrapper is built, not later on
                 // call.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();

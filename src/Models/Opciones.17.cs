@@ -88,7 +88,7 @@ namespace Dalrazo.Api.Models
             // The activar entry supplies the values first. If the name is in neither dictionary,
             // the else branch uses the defaults alone.
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The arguments are fixed when this method runs, so later changes to the options do
@@ -136,7 +136,7 @@ namespace Dalrazo.Api.Models
             // The desactivar entry wins over the activar entry when both exist, matching the
             // twelve-default overload.
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // Only slot 0 is bound. The caller's arguments pass straight through, unconverted.
@@ -158,7 +158,7 @@ namespace Dalrazo.Api.Models
             // The activar entry takes precedence, and the defaults are used when neither
             // dictionary has the name.
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // Slot 0 comes from the option or the default. The rest come from the caller at
@@ -183,7 +183,7 @@ namespace Dalrazo.Api.Models
             Opcion v_opcion;
             // The desactivar entry is consulted before activar for the values.
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The returned function takes the eleven remaining arguments in their original order.
@@ -205,7 +205,7 @@ namespace Dalrazo.Api.Models
             Opcion v_opcion;
             // Same precedence as the other Desactivable overloads: activar first, then desactivar.
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             return (p_arg2, p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8,      p_arg9, p_arg10, p_arg11, p_arg12) => p_func((TArg0)v_parametros[0], (TArg1)v_parametros[1], p_arg2, p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8,      p_arg9, p_arg10, p_arg11, p_arg12);
@@ -228,7 +228,7 @@ namespace Dalrazo.Api.Models
             Opcion v_opcion;
             // The desactivar entry is consulted before activar for the values.
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The ten remaining arguments pass through from the caller without conversion.
@@ -252,7 +252,7 @@ namespace Dalrazo.Api.Models
             // The activar entry takes precedence. An option listed nowhere falls back to the
             // defaults.
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The bound slots are computed once. A conversion failure therefore surfaces when the

@@ -49,7 +49,7 @@ namespace Dalrazo.Api.Models
                 // Parametros.Length takes its default, and extra configured values are dropped by
                 // Take. Example: with four defaults (a, b, c, d) and Parametros = [x, y], the
                 // slots become (x, y, c, d).
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -98,7 +98,7 @@ namespace Dalrazo.Api.Models
             if (activar is not null && activar.TryGetValue(p_nombre, out Opcion v_opcion) ||
                 desactivar is not null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -145,7 +145,7 @@ namespace Dalrazo.Api.Models
             {
                 // Configured values fill slots 0..4 by position; the defaults cover the rest, and
                 // values are converted to each slot's recorded type.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -186,7 +186,7 @@ namespace Dalrazo.Api.Models
             {
                 // Slots 0..4 are filled by position with the same rules for defaults, truncation
                 // and conversion as above.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -230,7 +230,7 @@ namespace Dalrazo.Api.Models
             {
                 // Configured values fill slots 0..5 in order, with defaults for missing slots;
                 // extra values are ignored and values are converted to each slot's type.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -272,7 +272,7 @@ namespace Dalrazo.Api.Models
                 desactivar is not null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
                 // Slots 0..5 are filled the same way as in the other overloads.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -317,7 +317,7 @@ namespace Dalrazo.Api.Models
             {
                 // Configured values fill slots 0..6 in order, defaults fill the rest, extra values
                 // are dropped, and mismatched types are converted.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -361,7 +361,7 @@ namespace Dalrazo.Api.Models
                 desactivar is not null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
                 // Slots 0..6 are filled the same way as in the other overloads.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {

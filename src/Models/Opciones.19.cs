@@ -74,7 +74,7 @@ namespace Dalrazo.Api.Models
                 })
                 .Concat(predeterminados.Skip(v_opcion.Parametros.Length))
                 .Take(predeterminados.Length)
-                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                 .ToArray();
             }
 
@@ -136,7 +136,7 @@ namespace Dalrazo.Api.Models
                 })
                 .Concat(predeterminados.Skip(v_opcion.Parametros.Length))
                 .Take(predeterminados.Length)
-                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                 .ToArray();
             }
 
@@ -198,7 +198,7 @@ namespace Dalrazo.Api.Models
                 })
                 .Concat(predeterminados.Skip(v_opcion.Parametros.Length))
                 .Take(predeterminados.Length)
-                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                 .ToArray();
             }
 
@@ -253,7 +253,7 @@ namespace Dalrazo.Api.Models
                 })
                 .Concat(predeterminados.Skip(v_opcion.Parametros.Length))
                 .Take(predeterminados.Length)
-                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                 .ToArray();
             }
 
@@ -312,7 +312,7 @@ namespace Dalrazo.Api.Models
                 })
                 .Concat(predeterminados.Skip(v_opcion.Parametros.Length))
                 .Take(predeterminados.Length)
-                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                 .ToArray();
             }
 
@@ -369,7 +369,7 @@ namespace Dalrazo.Api.Models
                 })
                 .Concat(predeterminados.Skip(v_opcion.Parametros.Length))
                 .Take(predeterminados.Length)
-                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                 .ToArray();
             }
 
@@ -427,7 +427,7 @@ namespace Dalrazo.Api.Models
                 })
                 .Concat(predeterminados.Skip(v_opcion.Parametros.Length))
                 .Take(predeterminados.Length)
-                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                 .ToArray();
             }
 

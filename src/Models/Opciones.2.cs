@@ -39,11 +39,11 @@ namespace Dalrazo.Api.Models
                     // Convert.ChangeType. That call throws InvalidCastException for a value-type
                     // target. Unconvertible text throws FormatException here, when the wrapper is
                     // built, not when it is called.
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (activar != null && activar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -81,11 +81,11 @@ namespace Dalrazo.Api.Models
                     // The merge and conversion rules are the same as in Activable: stored values
                     // fill from the left, missing ones come from the defaults, and extra stored
                     // values are dropped.
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -114,13 +114,13 @@ namespace Dalrazo.Api.Models
                 Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
                 if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))
                 {
                     // Example: stored [1L] with defaults (0, "x") converts Int64 to Int32 to give
                     // 1, and "x" fills the second slot.
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -150,11 +150,11 @@ namespace Dalrazo.Api.Models
                 Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
                 if (this.activar != null && this.activar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -184,11 +184,11 @@ namespace Dalrazo.Api.Models
                 Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new Par<Object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)) };
                 if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -215,11 +215,11 @@ namespace Dalrazo.Api.Models
                 Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new Par<Object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)) };
                 if (this.activar != null && this.activar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -280,11 +280,11 @@ namespace Dalrazo.Api.Models
                 // over activar's for the same name.
                 if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -312,11 +312,11 @@ namespace Dalrazo.Api.Models
                 Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
                 if (this.activar != null && this.activar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -342,11 +342,11 @@ namespace Dalrazo.Api.Models
                 Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
                 if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -372,11 +372,11 @@ namespace Dalrazo.Api.Models
                 Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
                 if (this.activar != null && this.activar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -404,11 +404,11 @@ namespace Dalrazo.Api.Models
                 Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new Par<Object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)) };
                 if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {

@@ -47,7 +47,7 @@ namespace Dalrazo.Api.Models {
           .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
-          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
           .ToArray();
       } else {
         // With no entry for the name, the defaults are passed exactly as given, with no
@@ -71,9 +71,8 @@ namespace Dalrazo.Api.Models {
         return null;
       }
       // Runtime type of each default, or the declared type when the default is null. This is the
-      // target type for converting configured values. Convert.ChangeType cannot target a Nullable
-      // type, so a null default for a Nullable argument makes any differing configured value
-      // throw.
+      // target type for converting configured values. A Nullable target is converted to its
+      // underlying type, and a configured null stays null.
       var v_predeterminados = new (object Valor, Type Tipo)[] {
         (p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
         (p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
@@ -100,7 +99,7 @@ namespace Dalrazo.Api.Models {
           .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
-          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
           .ToArray();
       } else {
         v_parametros = v_predeterminados
@@ -144,7 +143,7 @@ namespace Dalrazo.Api.Models {
           .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
-          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
           .ToArray();
       } else {
         v_parametros = v_predeterminados
@@ -190,7 +189,7 @@ namespace Dalrazo.Api.Models {
           .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
-          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
           .ToArray();
       } else {
         v_parametros = v_predeterminados
@@ -233,7 +232,7 @@ namespace Dalrazo.Api.Models {
           .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
-          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
           .ToArray();
       } else {
         v_parametros = v_predeterminados
@@ -281,7 +280,7 @@ namespace Dalrazo.Api.Models {
           .Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
           .Concat(v_predeterminados.Skip(v_valor.Parametros.Length))
           .Take(v_predeterminados.Length)
-          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+          .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
           .ToArray();
       } else {
         v_parametros = v_predeterminados

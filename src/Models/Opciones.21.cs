@@ -41,7 +41,7 @@ namespace Dalrazo.Api.Models
           Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
-          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
+          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
           ToArray();
       }
       else
@@ -83,7 +83,7 @@ namespace Dalrazo.Api.Models
           Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
-          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
+          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
           ToArray();
       }
       else
@@ -121,7 +121,7 @@ namespace Dalrazo.Api.Models
           Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
-          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
+          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
           ToArray();
       }
       else
@@ -160,7 +160,7 @@ namespace Dalrazo.Api.Models
           Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
-          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
+          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
           ToArray();
       }
       else
@@ -197,7 +197,7 @@ namespace Dalrazo.Api.Models
           Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
-          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
+          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
           ToArray();
       }
       else
@@ -235,7 +235,7 @@ namespace Dalrazo.Api.Models
           Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
-          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
+          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
           ToArray();
       }
       else
@@ -271,7 +271,7 @@ namespace Dalrazo.Api.Models
           Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
-          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
+          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
           ToArray();
       }
       else
@@ -310,7 +310,7 @@ namespace Dalrazo.Api.Models
           Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
-          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
+          Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
           ToArray();
       }
       else

@@ -48,7 +48,7 @@ namespace Dalrazo.Api.Models
                     // conversion out of range, such as Int64 to Int32, throws OverflowException.
                     // All of these exceptions are raised here, when the function is built, not
                     // when it is called.
-                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -97,7 +97,7 @@ namespace Dalrazo.Api.Models
                     // defaults for the rest, extra values dropped, and conversion through
                     // ChangeType when the types differ. Any conversion failure throws here, at
                     // build time.
-                    v_parametros = desactivada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = desactivada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -140,7 +140,7 @@ namespace Dalrazo.Api.Models
                     // Values are merged by position with the defaults and converted to the
                     // default's type. Example: stored [1L] with defaults (0, 0, ...) gives Int32
                     // 1, and the remaining positions keep their defaults.
-                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -180,7 +180,7 @@ namespace Dalrazo.Api.Models
                 {
                     // Stored values beyond the seventh are ignored, and missing ones take their
                     // defaults. Conversion errors surface here.
-                    v_parametros = desactivada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = desactivada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -220,7 +220,7 @@ namespace Dalrazo.Api.Models
                 {
                     // Values are merged and converted the same way as in the other overloads, for
                     // seven positions.
-                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -261,7 +261,7 @@ namespace Dalrazo.Api.Models
                 {
                     // Eight positions are filled from the stored values first and then from the
                     // defaults. Stored values beyond the eighth are discarded.
-                    v_parametros = desactivada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = desactivada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -302,7 +302,7 @@ namespace Dalrazo.Api.Models
                 {
                     // A null stored value is converted only when its position's default is a
                     // reference type. For a value-type default it throws.
-                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {

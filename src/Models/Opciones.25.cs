@@ -48,7 +48,7 @@ namespace Dalrazo.Api.Models
                     new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
-                    p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                    p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             } 
             else
@@ -105,7 +105,7 @@ namespace Dalrazo.Api.Models
                     new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
-                    p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                    p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -161,7 +161,7 @@ namespace Dalrazo.Api.Models
                     new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
-                    p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                    p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             } 
             else
@@ -217,7 +217,7 @@ namespace Dalrazo.Api.Models
                     new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
-                    p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                    p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -272,7 +272,7 @@ namespace Dalrazo.Api.Models
                     new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
-                    p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                    p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             } 
             else
@@ -328,7 +328,7 @@ namespace Dalrazo.Api.Models
                     new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
-                    p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                    p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -385,7 +385,7 @@ namespace Dalrazo.Api.Models
                     new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
-                    p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                    p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             } 
             else
@@ -442,7 +442,7 @@ namespace Dalrazo.Api.Models
                     new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
-                    p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                    p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else

@@ -53,7 +53,7 @@ namespace Dalrazo.Api.Models
                     s_parametros = s_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) })
                                                       .Concat(s_predeterminados.Skip(s_opcion.Parametros.Length))
                                                       .Take(s_predeterminados.Length)
-                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                                                       .ToArray();
                 }
                 else
@@ -103,7 +103,7 @@ namespace Dalrazo.Api.Models
                     s_parametros = s_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) })
                                                       .Concat(s_predeterminados.Skip(s_opcion.Parametros.Length))
                                                       .Take(s_predeterminados.Length)
-                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                                                       .ToArray();
                 }
                 else
@@ -146,7 +146,7 @@ namespace Dalrazo.Api.Models
                     s_parametros = s_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) })
                                                       .Concat(s_predeterminados.Skip(s_opcion.Parametros.Length))
                                                       .Take(s_predeterminados.Length)
-                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                                                       .ToArray();
                 }
                 else
@@ -188,7 +188,7 @@ namespace Dalrazo.Api.Models
                     s_parametros = s_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) })
                                                       .Concat(s_predeterminados.Skip(s_opcion.Parametros.Length))
                                                       .Take(s_predeterminados.Length)
-                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                                                       .ToArray();
                 }
                 else
@@ -229,7 +229,7 @@ namespace Dalrazo.Api.Models
                     s_parametros = s_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) })
                                                       .Concat(s_predeterminados.Skip(s_opcion.Parametros.Length))
                                                       .Take(s_predeterminados.Length)
-                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                                                       .ToArray();
                 }
                 else
@@ -269,7 +269,7 @@ namespace Dalrazo.Api.Models
                     s_parametros = s_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) })
                                                       .Concat(s_predeterminados.Skip(s_opcion.Parametros.Length))
                                                       .Take(s_predeterminados.Length)
-                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                                                       .ToArray();
                 }
                 else
@@ -312,7 +312,7 @@ namespace Dalrazo.Api.Models
                     s_parametros = s_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) })
                                                       .Concat(s_predeterminados.Skip(s_opcion.Parametros.Length))
                                                       .Take(s_predeterminados.Length)
-                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                                                      .Zip(s_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                                                       .ToArray();
                 }
                 else

@@ -50,7 +50,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
-					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			}
 			else
@@ -113,7 +113,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
-					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			}
 			else
@@ -158,7 +158,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
-					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			}
 			else
@@ -204,7 +204,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
-					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			}
 			else
@@ -250,7 +250,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
-					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			}
 			else
@@ -297,7 +297,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
-					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? System.Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			}
 			else

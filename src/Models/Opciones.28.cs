@@ -61,7 +61,7 @@ namespace Dalrazo.Api.Models
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -123,7 +123,7 @@ namespace Dalrazo.Api.Models
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -175,7 +175,7 @@ namespace Dalrazo.Api.Models
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -227,7 +227,7 @@ namespace Dalrazo.Api.Models
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -277,7 +277,7 @@ namespace Dalrazo.Api.Models
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else
@@ -330,7 +330,7 @@ namespace Dalrazo.Api.Models
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
-                        ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+                        ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
                     .ToArray();
             }
             else

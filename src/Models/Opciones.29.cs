@@ -52,7 +52,7 @@ namespace Dalrazo.Api.Models
 				// 2 values given gives those 2 plus defaults 2..13. Extra values beyond the
 				// default count are dropped by Take. A value whose type differs is converted with
 				// Convert.ChangeType, which throws if no conversion exists.
-				v_parametros = l_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) }).Concat(l_predeterminados.Skip(l_opcion.Parametros.Length)).Take(l_predeterminados.Length).Zip(l_predeterminados, (p_parametro, p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = l_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) }).Concat(l_predeterminados.Skip(l_opcion.Parametros.Length)).Take(l_predeterminados.Length).Zip(l_predeterminados, (p_parametro, p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -105,7 +105,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Same merge as in Desactivable: request values left to right, defaults for the
 				// rest, excess dropped, mismatched types converted.
-				v_parametros = l_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) }).Concat(l_predeterminados.Skip(l_opcion.Parametros.Length)).Take(l_predeterminados.Length).Zip(l_predeterminados, (p_parametro, p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = l_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) }).Concat(l_predeterminados.Skip(l_opcion.Parametros.Length)).Take(l_predeterminados.Length).Zip(l_predeterminados, (p_parametro, p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -154,7 +154,7 @@ namespace Dalrazo.Api.Models
 			// activar is consulted before desactivar, matching the other Desactivable overload.
 			if ((activar != null && activar.TryGetValue(p_nombre, out l_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out l_opcion)))
 			{
-				v_parametros = l_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) }).Concat(l_predeterminados.Skip(l_opcion.Parametros.Length)).Take(l_predeterminados.Length).Zip(l_predeterminados, (p_parametro, p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = l_opcion.Parametros.Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType() ?? typeof(object) }).Concat(l_predeterminados.Skip(l_opcion.Parametros.Length)).Take(l_predeterminados.Length).Zip(l_predeterminados, (p_parametro, p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{

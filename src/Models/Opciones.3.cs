@@ -68,7 +68,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
-                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -141,7 +141,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
-                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -215,7 +215,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
-                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -326,7 +326,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
-                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -388,7 +388,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
-                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -452,7 +452,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
-                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -516,7 +516,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
-                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -581,7 +581,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
-                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -648,7 +648,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
-                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -718,7 +718,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => (Valor: p_parametro, Tipo: p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
-                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {

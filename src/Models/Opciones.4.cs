@@ -38,7 +38,7 @@ namespace Dalrazo.Api.Models
 				// stored value is typed as object. ToArray runs everything now, so any
 				// Convert.ChangeType exception is thrown while building, not when the function is
 				// called.
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -81,7 +81,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Same merge as the four-default form. Up to five stored values are used, and any
 				// missing ones are taken from the defaults in order.
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -116,7 +116,7 @@ namespace Dalrazo.Api.Models
 			// above has already ruled out.
 			if ((activar != null && activar.TryGetValue(p_nombre, out Opcion v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -173,7 +173,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Only the first stored value is kept, and the rest are dropped by Take. With no
 				// stored values, the default is used.
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -203,7 +203,7 @@ namespace Dalrazo.Api.Models
 			// the guard above.
 			if ((activar != null && activar.TryGetValue(p_nombre, out Opcion v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -233,7 +233,7 @@ namespace Dalrazo.Api.Models
 			// 1.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out Opcion v_opcion)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -260,7 +260,7 @@ namespace Dalrazo.Api.Models
 			};
 			if ((activar != null && activar.TryGetValue(p_nombre, out Opcion v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -289,7 +289,7 @@ namespace Dalrazo.Api.Models
 			};
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out Opcion v_opcion)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -317,7 +317,7 @@ namespace Dalrazo.Api.Models
 			};
 			if ((activar != null && activar.TryGetValue(p_nombre, out Opcion v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -349,7 +349,7 @@ namespace Dalrazo.Api.Models
 			// the same name.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out Opcion v_opcion)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else

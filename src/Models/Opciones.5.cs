@@ -39,7 +39,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcionActivable.Parametros
 					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -83,7 +83,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcionActivable.Parametros
 					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -125,7 +125,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcionActivable.Parametros
 					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -164,7 +164,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcionActivable.Parametros
 					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -201,7 +201,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcionActivable.Parametros
 					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -258,7 +258,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcionActivable.Parametros
 					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -293,7 +293,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcionActivable.Parametros
 					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -327,7 +327,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcionActivable.Parametros
 					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -359,7 +359,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcionActivable.Parametros
 					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList
@@ -395,7 +395,7 @@ namespace Dalrazo.Api.Models
 				v_parametros = v_opcionActivable.Parametros
 					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
-					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
 			else
 				v_parametros = v_predeterminadosList

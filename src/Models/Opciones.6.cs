@@ -55,7 +55,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -112,7 +112,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -171,7 +171,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -226,7 +226,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -282,7 +282,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -333,7 +333,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -384,7 +384,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -438,7 +438,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -492,7 +492,7 @@ namespace Dalrazo.Api.Models
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
-                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                                          p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {

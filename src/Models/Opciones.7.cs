@@ -99,7 +99,7 @@ namespace Dalrazo.Api.Models
 			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
-			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 			                             .ToArray()
 			                   : v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor)
 			                                      .ToArray();
@@ -151,7 +151,7 @@ namespace Dalrazo.Api.Models
 			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
-			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 			                             .ToArray()
 			                   : v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor)
 			                                      .ToArray();
@@ -203,7 +203,7 @@ namespace Dalrazo.Api.Models
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(
 				                             v_predeterminados
-				                             , (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor
+				                             , (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor
 			                             )
 			                             .ToArray()
 			                   : v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor)
@@ -256,7 +256,7 @@ namespace Dalrazo.Api.Models
 			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
-			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 			                             .ToArray()
 			                   : v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor)
 			                                      .ToArray();
@@ -309,7 +309,7 @@ namespace Dalrazo.Api.Models
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(
 				                             v_predeterminados
-				                             , (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor
+				                             , (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor
 			                             )
 			                             .ToArray()
 			                   : v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor)
@@ -363,7 +363,7 @@ namespace Dalrazo.Api.Models
 			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
-			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 			                             .ToArray()
 			                   : v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor)
 			                                      .ToArray();
@@ -419,7 +419,7 @@ namespace Dalrazo.Api.Models
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(
 				                             v_predeterminados
-				                             , (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor
+				                             , (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor
 			                             )
 			                             .ToArray()
 			                   : v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor)
@@ -476,7 +476,7 @@ namespace Dalrazo.Api.Models
 			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
-			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 			                             .ToArray()
 			                   : v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor)
 			                                      .ToArray();
@@ -535,7 +535,7 @@ namespace Dalrazo.Api.Models
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(
 				                             v_predeterminados
-				                             , (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor
+				                             , (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor
 			                             )
 			                             .ToArray()
 			                   : v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor)

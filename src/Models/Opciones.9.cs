@@ -35,7 +35,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
-                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
+                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
                     .ToArray();
             }
             else
@@ -89,7 +89,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
-                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
+                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
                     .ToArray();
             }
             else
@@ -136,7 +136,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
-                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
+                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
                     .ToArray();
             }
             else
@@ -176,7 +176,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
-                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
+                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
                     .ToArray();
             }
             else
@@ -218,7 +218,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
-                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
+                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
                     .ToArray();
             }
             else
@@ -259,7 +259,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
-                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
+                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
                     .ToArray();
             }
             else
@@ -305,7 +305,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
-                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
+                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
                     .ToArray();
             }
             else
@@ -360,7 +360,7 @@ namespace Dalrazo.Api.Models
                 v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
-                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
+                    .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
                     .ToArray();
             }
             else

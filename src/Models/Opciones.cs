@@ -758,7 +758,7 @@ namespace Dalrazo.Api.Models
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
-                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
+                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
                                                 })
                                                 .ToArray();
             } else {
@@ -799,7 +799,7 @@ namespace Dalrazo.Api.Models
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
-                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
+                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
                                                 })
                                                 .ToArray();
             } else {
@@ -870,7 +870,7 @@ namespace Dalrazo.Api.Models
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
-                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
+                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
                                                 })
                                                 .ToArray();
             } else {
@@ -907,7 +907,7 @@ namespace Dalrazo.Api.Models
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
-                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
+                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
                                                 })
                                                 .ToArray();
             } else {
@@ -947,7 +947,7 @@ namespace Dalrazo.Api.Models
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
-                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
+                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
                                                 })
                                                 .ToArray();
             } else {
@@ -989,7 +989,7 @@ namespace Dalrazo.Api.Models
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
-                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
+                                                    return p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor;
                                                 })
                                                 .ToArray();
             } else {

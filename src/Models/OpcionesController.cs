@@ -37,7 +37,7 @@ namespace Dalrazo.Api.Models
                     .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
-                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
+                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convertir(p_parametro.Valor, p_predeterminado.Tipo))
                     .ToArray()
                 ;
             else
@@ -78,7 +78,7 @@ namespace Dalrazo.Api.Models
                     .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
-                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
+                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convertir(p_parametro.Valor, p_predeterminado.Tipo))
                     .ToArray()
                 ;
             else
@@ -114,7 +114,7 @@ namespace Dalrazo.Api.Models
                     .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
-                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
+                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convertir(p_parametro.Valor, p_predeterminado.Tipo))
                     .ToArray()
                 ;
             else
@@ -150,7 +150,7 @@ namespace Dalrazo.Api.Models
                     .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
-                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
+                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convertir(p_parametro.Valor, p_predeterminado.Tipo))
                     .ToArray()
                 ;
             else
@@ -187,7 +187,7 @@ namespace Dalrazo.Api.Models
                     .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
-                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
+                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convertir(p_parametro.Valor, p_predeterminado.Tipo))
                     .ToArray()
                 ;
             else
@@ -223,7 +223,7 @@ namespace Dalrazo.Api.Models
                     .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
-                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
+                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convertir(p_parametro.Valor, p_predeterminado.Tipo))
                     .ToArray()
                 ;
             else
@@ -265,7 +265,7 @@ namespace Dalrazo.Api.Models
                     .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
-                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
+                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convertir(p_parametro.Valor, p_predeterminado.Tipo))
                     .ToArray()
                 ;
             else
@@ -295,7 +295,7 @@ namespace Dalrazo.Api.Models
                     .Select(p_parametro => new { Valor = p_parametro, Tipo = p_parametro?.GetType()??typeof(object)})
                     .Concat(predeterminados.Skip(opcion.Parametros.Length))
                     .Take(predeterminados.Length)
-                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo))
+                    .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo == p_predeterminado.Tipo ? p_parametro.Valor : Convertir(p_parametro.Valor, p_predeterminado.Tipo))
                     .ToArray()
                 ;
             else

@@ -61,7 +61,7 @@ namespace Dalrazo.Api.Models
 				// paired type, so a stored "5" becomes 5 for an Int32 default. A value that cannot
 				// be converted throws here, while the delegate is being built, not when it is
 				// invoked.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -124,7 +124,7 @@ namespace Dalrazo.Api.Models
 				// positions keep the default. For example, 2 stored values over 9 defaults keep
 				// defaults 2 to 8. Extra stored values beyond the number of defaults are dropped
 				// by Take.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -183,7 +183,7 @@ namespace Dalrazo.Api.Models
 			{
 				// With 9 defaults, 4 stored values bind positions 0 to 3 and positions 4 to 8 keep
 				// their defaults. A conversion failure throws before the delegate exists.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -242,7 +242,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Stored values are converted to each default's type only when the runtime types
 				// differ. Equal types pass the value through unchanged.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -302,7 +302,7 @@ namespace Dalrazo.Api.Models
 			{
 				// With 10 defaults, 1 stored value replaces only position 0. Twelve stored values
 				// would have the last two discarded.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -360,7 +360,7 @@ namespace Dalrazo.Api.Models
 			{
 				// The same merge applies as in the other overloads. An empty stored list leaves
 				// every default in place.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -423,7 +423,7 @@ namespace Dalrazo.Api.Models
 				// With 11 defaults, stored values beyond the eleventh are dropped, and positions
 				// not covered by stored values keep their defaults. An unconvertible value throws
 				// here.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convert.ChangeType(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
