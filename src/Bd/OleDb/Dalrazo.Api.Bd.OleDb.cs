@@ -24,8 +24,8 @@ namespace Dalrazo.Api.Bd.OleDb
 					// stored with its "@" already present is never found.
 					IDbDataParameter v_parametro = p_comando.Parameters.OfType<IDbDataParameter>().FirstOrDefault(a => "@" + a.ParameterName == match.Groups[1].Value);
 
-					// An "@" token with no matching parameter still becomes "?" but adds no
-					// parameter, leaving the marker and parameter counts out of step.
+					// An "@" token with no matching parameter is kept as it is, like an "@" inside
+					// a text literal.
 					if (v_parametro != null)
 					{
 						// The index is taken before the Add, so the new names run @parameter0,
@@ -41,9 +41,7 @@ namespace Dalrazo.Api.Bd.OleDb
 						v_nuevoParametro.Value = v_parametro.Value;
 						v_nuevosParametros.Add(v_nuevoParametro);
 					}
-					// Because of the "\w*" pattern, a bare "@" followed by no word characters also
-					// matches and is replaced.
-					return "?";
+					return v_parametro != null ? "?" : match.Value;
 				});
 
 			// Clearing happens only after the regex pass, because the lookup above reads the
