@@ -113,6 +113,14 @@ namespace Dalrazo.Api.Tests
                     return v_consulta(p_transaccion, "A", "d'os").Select(p => p.PARAM + "=" + p.VALOR).ToList();
                 });
                 Assert.Equal(new[] { "A=uno", "B=d'os" }, v_filas);
+                // Una arroba que no nombra un parámetro se queda, y un texto nulo es null.
+                var v_otra = Funcion.CrearSql<IEnumerable<IFilaParam>, string, string>(v_conexion,
+                    (p_param, p_valor) => "SELECT param, valor FROM param WHERE param = @p_param OR valor = @p_valor OR valor = 'd@s' ORDER BY param");
+                Assert.Equal(new[] { "A", "D" }, UtilidadesBd.Ejecutar(v_conexion, p_transaccion =>
+                {
+                    Bd.Sql(p_transaccion, "INSERT INTO param VALUES ('D', 'd@s')");
+                    return v_otra(p_transaccion, null, "uno").Select(p => p.PARAM).ToList();
+                }));
             }
         }
 

@@ -61,6 +61,11 @@ namespace Dalrazo.Api.Tests
                 Assert.Equal(Png, v_almacen.Obtener("base64", v_ruta));
                 Assert.Equal("logo.png", v_almacen.Obtener("nombre", v_ruta));
                 Assert.Equal(v_ruta, v_almacen.Obtener("url", v_ruta));
+                // La ruta va codificada en la consulta.
+                var v_otra = v_ruta.Replace("logo", "logo 2&b#");
+                v_almacen.GuardaImagen(v_otra, "data:image/png;base64," + Png);
+                Assert.Equal(Png, v_almacen.Obtener("base64", v_otra));
+                Assert.True(v_almacen.Existe(v_otra));
 
                 v_almacen.Eliminar(v_ruta);
                 Assert.False(v_almacen.Existe(v_ruta));

@@ -24,6 +24,8 @@ namespace Dalrazo.Api.Tests
             Assert.False(FiltroDalrazo.Cumple("Madrid", "--madrid,<>barcelona"));
             Assert.False(FiltroDalrazo.Cumple("Madrid", "m%,--madrid"));
             Assert.True(FiltroDalrazo.Cumple("Malaga", "m%,--madrid"));
+            // La negación excluye aunque vaya primero y la sigan varias alternativas.
+            Assert.False(FiltroDalrazo.Cumple("Madrid", "--madrid,s%,m%"));
         }
 
         [Fact]

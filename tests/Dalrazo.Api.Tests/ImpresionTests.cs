@@ -156,6 +156,8 @@ namespace Dalrazo.Api.Tests
             v_resultado = await Imprimir("ImprimirPedido", v_pedido + "+destino(xml)'}");
             Assert.False((bool)v_resultado["Ok"]);
             Assert.Contains("Debe indicar un destino de impresión válido.", (string)v_resultado["Mensaje"]);
+            // Un informe sin parámetros también se imprime.
+            Pdf(await Imprimir("ImprimirReport", "{'EMPGRUPO_COD':'IMP','EMP_COD':'E1','MODULO':'VARIOS','DOCTIP':'ETQ','OPCION':'STD','Parametros':{}}"));
         }
 
         [Fact]

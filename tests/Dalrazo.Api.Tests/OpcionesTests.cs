@@ -12,12 +12,13 @@ namespace Dalrazo.Api.Tests
             public string Nombre;
             public string Ciudad;
             public int Ventas;
+            public long? Codigo;
         }
 
         private static readonly Cliente[] Clientes =
         {
             new Cliente { Nombre = "Ana", Ciudad = "Madrid", Ventas = 10 },
-            new Cliente { Nombre = "Luis", Ciudad = "Sevilla", Ventas = 30 },
+            new Cliente { Nombre = "Luis", Ciudad = "Sevilla", Ventas = 30, Codigo = 7 },
             new Cliente { Nombre = "Eva", Ciudad = "Madrid", Ventas = 20 },
             new Cliente { Nombre = "Juan", Ciudad = "Bilbao", Ventas = 5 },
             new Cliente { Nombre = "Rosa", Ciudad = "Madrid", Ventas = 40 },
@@ -27,6 +28,7 @@ namespace Dalrazo.Api.Tests
             .Filtrar("Nombre", p => p.Nombre)
             .Filtrar("Ciudad", p => p.Ciudad)
             .Filtrar<int>("Ventas", p => p.Ventas)
+            .Filtrar<long>("Codigo", p => p.Codigo)
             .Filtrar((p_nombre, p) => p.Nombre + " " + p.Ciudad);
 
         private static string[] Consultar(string p_pagina, string p_elementos, string p_orden, string p_filtro)
@@ -40,6 +42,7 @@ namespace Dalrazo.Api.Tests
         {
             Assert.Equal(new[] { "Rosa", "Eva" }, Consultar("1", "2", "Ventas:desc", "(ciudad:'Madrid')"));
             Assert.Equal(new[] { "Eva", "Rosa" }, Consultar(null, null, "Ciudad:asc,Nombre:asc", "(Ciudad:'Madrid',Ventas:('>15',condicion))"));
+            Assert.Equal(new[] { "Luis" }, Consultar(null, null, null, "(Codigo:'7')"));
         }
 
         [Fact]
@@ -83,6 +86,10 @@ namespace Dalrazo.Api.Tests
             Assert.Null(v_opciones.Activable("otra", v_func, "pdf", 1));
             Assert.Null(v_opciones.Desactivable<int, string>("traza", p => ""));
             Assert.Equal("pdf1", Opciones.Obtener(null, null, null, null, " otra").Desactivable("destino", v_func, "pdf", 1)());
+            // Un número de la petición llega a un parámetro long o Nullable.
+            v_opciones = Opciones.Obtener(null, null, null, null, "+copias(3)");
+            Assert.Equal(3L, v_opciones.Activable("copias", (long p) => p, 1L)());
+            Assert.Equal("3", v_opciones.Activable("copias", (int? p) => p.ToString(), null)());
         }
     }
 }

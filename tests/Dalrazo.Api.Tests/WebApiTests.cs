@@ -10,6 +10,11 @@ namespace Dalrazo.Api.Tests
         public IHttpActionResult Get() => ResultadoActionResult.EsOk(this, new { Nombre = "uno", Cantidad = 2 }, "hecho");
     }
 
+    public class EtiquetasController : ApiController
+    {
+        public IHttpActionResult Get() => ResultadoActionResult.EsOk(this, new { Etiquetas = new[] { "a", "b" }, Copias = (int?)2 }, "hecho");
+    }
+
     public class VarianteController : ApiController { public string Get() => "Variante"; }
     public class VarianteSTDController : ApiController { public string Get() => "VarianteSTD"; }
     public class VarianteCUSController : ApiController { public string Get() => "VarianteCUS"; }
@@ -38,6 +43,9 @@ namespace Dalrazo.Api.Tests
             Assert.Contains("<Envoltura.Get>", v_xml);
             Assert.Contains("<Ok>true</Ok>", v_xml);
             Assert.Contains("<Nombre>uno</Nombre>", v_xml);
+            v_xml = await Get("api/Etiquetas", "Accept", "application/xml");
+            Assert.Contains(">b</string>", v_xml);
+            Assert.Contains("<Copias>2</Copias>", v_xml);
         }
 
         [Fact]
