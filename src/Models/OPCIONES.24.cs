@@ -19,20 +19,20 @@ namespace Dalrazo.Api.Models
             {
                 // Each default keeps its runtime type. A null default has no instance to ask, so
                 // it falls back to the declared TArg type.
-                i<object, Type>[] v_predeterminados = new i<object, Type>[]
+                ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[]
                 {
-                    new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                    new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                    new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                    new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                    new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                    new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                    new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                    new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                    new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                    new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                    new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                    new i<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11))
+                    new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                    new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                    new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                    new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                    new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                    new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                    new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                    new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                    new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                    new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                    new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                    new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11))
                 };
                 // Obtenemos la opción
                 Opcion v_opcion;
@@ -43,7 +43,7 @@ namespace Dalrazo.Api.Models
                     (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)))
                 {
                     // Desenvolvemos los parámetros
-                    v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
+                    v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro,
                         p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
@@ -89,20 +89,20 @@ namespace Dalrazo.Api.Models
             }
             // Each default keeps its runtime type. A null default has no instance to ask, so it
             // falls back to the declared TArg type.
-            i<object, Type>[] v_predeterminados = new i<object, Type>[]
+            ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                new i<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11))
             };
             // Obtenemos la opción
             Opcion v_opcion;
@@ -112,7 +112,7 @@ namespace Dalrazo.Api.Models
                 (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
             {
                 // Desenvolvemos los parámetros
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro,
                     p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
@@ -150,21 +150,21 @@ namespace Dalrazo.Api.Models
             {
                 // Each default keeps its runtime type. A null default falls back to the declared
                 // TArg type. This overload pre-fills thirteen arguments.
-                i<object, Type>[] v_predeterminados = new i<object, Type>[]
+                ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[]
                 {
-                    new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                    new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                    new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                    new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                    new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                    new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                    new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                    new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                    new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                    new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                    new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                    new i<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
-                    new i<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12))
+                    new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                    new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                    new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                    new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                    new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                    new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                    new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                    new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                    new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                    new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                    new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                    new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
+                    new ValorTipado<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12))
                 };
                 // Obtenemos la opción
                 Opcion v_opcion;
@@ -172,7 +172,7 @@ namespace Dalrazo.Api.Models
                     (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)))
                 {
                     // Desenvolvemos los parámetros
-                    v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
+                    v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro,
                         p_parametro?.GetType() ?? typeof(object)))
                         .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                         .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
@@ -214,21 +214,21 @@ namespace Dalrazo.Api.Models
             }
             // Each default keeps its runtime type. A null default falls back to the declared TArg
             // type. This overload pre-fills thirteen arguments.
-            i<object, Type>[] v_predeterminados = new i<object, Type>[]
+            ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                new i<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
-                new i<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
+                new ValorTipado<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12))
             };
             // Obtenemos la opción
             Opcion v_opcion;
@@ -236,7 +236,7 @@ namespace Dalrazo.Api.Models
                 (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
             {
                 // Desenvolvemos los parámetros
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro,
                     p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
@@ -273,22 +273,22 @@ namespace Dalrazo.Api.Models
             {
                 // Each default keeps its runtime type. A null default falls back to the declared
                 // TArg type. This overload pre-fills all fourteen arguments.
-                i<object, Type>[] v_predeterminados = new i<object, Type>[]
+                ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[]
                 {
-                    new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                    new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                    new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                    new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                    new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                    new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                    new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                    new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                    new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                    new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                    new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                    new i<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
-                    new i<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12)),
-                    new i<object, Type>(p_predeterminado13, p_predeterminado13?.GetType() ?? typeof(TArg13))
+                    new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                    new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                    new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                    new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                    new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                    new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                    new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                    new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                    new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                    new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                    new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                    new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
+                    new ValorTipado<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12)),
+                    new ValorTipado<object, Type>(p_predeterminado13, p_predeterminado13?.GetType() ?? typeof(TArg13))
                 };
                 // Obtenemos la opción
                 Opcion v_opcion;
@@ -296,7 +296,7 @@ namespace Dalrazo.Api.Models
                     (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)))
                 {
                     // Desenvolvemos los parámetros
-                    v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
+                    v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro,
                         p_parametro?.GetType() ?? typeof(object)))
                         .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                         .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
@@ -338,22 +338,22 @@ namespace Dalrazo.Api.Models
             }
             // Each default keeps its runtime type. A null default falls back to the declared TArg
             // type. This overload pre-fills all fourteen arguments.
-            i<object, Type>[] v_predeterminados = new i<object, Type>[]
+            ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                new i<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
-                new i<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12)),
-                new i<object, Type>(p_predeterminado13, p_predeterminado13?.GetType() ?? typeof(TArg13))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
+                new ValorTipado<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12)),
+                new ValorTipado<object, Type>(p_predeterminado13, p_predeterminado13?.GetType() ?? typeof(TArg13))
             };
             // Obtenemos la opción
             Opcion v_opcion;
@@ -361,7 +361,7 @@ namespace Dalrazo.Api.Models
                 (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
             {
                 // Desenvolvemos los parámetros
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro,
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro,
                     p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>

@@ -22,11 +22,11 @@ namespace Dalrazo.Api.Models
             // Each slot's target type is the default's runtime type, or the declared TArgN when
             // the default is null. A default declared as object but holding 3 therefore targets
             // int, not object.
-            i<object, Type>[] predeterminados = {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3))
+            ValorTipado<object, Type>[] predeterminados = {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3))
             };
             Opcion v_opcion;
             // When the name is in both desactivar and activar, the Opcion from desactivar supplies
@@ -38,7 +38,7 @@ namespace Dalrazo.Api.Models
                 // Configured values beyond the number of slots are dropped by Take. Missing ones
                 // are filled from the defaults by Skip. With 2 configured values and 4 defaults,
                 // the result is configured[0], configured[1], default[2], default[3].
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -70,11 +70,11 @@ namespace Dalrazo.Api.Models
             }
             // Target types follow the same rule as in Activable: the runtime type of the default,
             // or TArgN when the default is null.
-            i<object, Type>[] predeterminados = {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3))
+            ValorTipado<object, Type>[] predeterminados = {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3))
             };
             Opcion v_opcion;
             // activar is looked up before desactivar, so parameters stored with an enabled entry
@@ -85,7 +85,7 @@ namespace Dalrazo.Api.Models
                 // Same fill and convert rules as in Activable. Extra configured values are
                 // dropped, missing ones come from the defaults, and mismatched types go through
                 // Convert.ChangeType. A failure throws now rather than on the call.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -111,12 +111,12 @@ namespace Dalrazo.Api.Models
             {
                 return null;
             }
-            i<object, Type>[] predeterminados = {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4))
+            ValorTipado<object, Type>[] predeterminados = {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4))
             };
             Opcion v_opcion;
             // desactivar's entry is preferred over activar's for the parameters, as in the
@@ -125,7 +125,7 @@ namespace Dalrazo.Api.Models
             {
                 // At most five configured values are used. Shorter lists are padded from the
                 // defaults, and type mismatches are converted with Convert.ChangeType.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -148,12 +148,12 @@ namespace Dalrazo.Api.Models
             {
                 return null;
             }
-            i<object, Type>[] predeterminados = {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4))
+            ValorTipado<object, Type>[] predeterminados = {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4))
             };
             Opcion v_opcion;
             // activar is consulted first for the parameters.
@@ -161,7 +161,7 @@ namespace Dalrazo.Api.Models
                 desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
                 // Same truncate, pad and convert steps, over five slots.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof (object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -184,13 +184,13 @@ namespace Dalrazo.Api.Models
             {
                 return null;
             }
-            i<object, Type>[] predeterminados = {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof (TArg5))
+            ValorTipado<object, Type>[] predeterminados = {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof (TArg5))
             };
             Opcion v_opcion;
             // desactivar's parameters win over activar's when both hold the name.
@@ -199,7 +199,7 @@ namespace Dalrazo.Api.Models
             {
                 // Six slots. Configured values past the sixth are ignored, and missing ones take
                 // the defaults.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -222,13 +222,13 @@ namespace Dalrazo.Api.Models
             {
                 return null;
             }
-            i<object, Type>[] predeterminados = {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof (TArg5))
+            ValorTipado<object, Type>[] predeterminados = {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof (TArg5))
             };
             Opcion v_opcion;
             // activar is looked up first for the parameters.
@@ -236,7 +236,7 @@ namespace Dalrazo.Api.Models
                 desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
                 // Six slots, filled and converted as in the other overloads.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -258,14 +258,14 @@ namespace Dalrazo.Api.Models
             {
                 return null;
             }
-            i<object, Type>[] predeterminados = {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof (TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof (TArg6))
+            ValorTipado<object, Type>[] predeterminados = {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof (TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof (TArg6))
             };
             Opcion v_opcion;
             // desactivar's entry supplies the parameters when the name is in both dictionaries.
@@ -274,7 +274,7 @@ namespace Dalrazo.Api.Models
             {
                 // Seven slots. A configured list of 9 keeps its first 7, and a list of 3 takes
                 // defaults 3 to 6.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
@@ -298,14 +298,14 @@ namespace Dalrazo.Api.Models
             {
                 return null;
             }
-            i<object, Type>[] predeterminados = {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof (TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof (TArg6))
+            ValorTipado<object, Type>[] predeterminados = {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof (TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof (TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof (TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof (TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof (TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof (TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof (TArg6))
             };
             Opcion v_opcion;
             // activar is preferred over desactivar for the parameters.
@@ -314,7 +314,7 @@ namespace Dalrazo.Api.Models
             {
                 // Seven slots, with the same truncate, pad and convert rules. A conversion failure
                 // throws while the function is being built.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).
                     Concat(predeterminados.Skip(v_opcion.Parametros.Length)).
                     Take(predeterminados.Length).
                     Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();

@@ -20,17 +20,17 @@ namespace Dalrazo.Api.Models
             // generic type, so the later type comparison still has a type to compare against.
             var predeterminados = new[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
             };
 
             Opcion d_opcion;
@@ -39,7 +39,7 @@ namespace Dalrazo.Api.Models
             // activar, its configured Parametros fill the leading arguments. Otherwise the
             // caller's defaults are used as given.
             var parametros = activar != null && activar.TryGetValue(p_nombre, out d_opcion) || desactivar != null && desactivar.TryGetValue(p_nombre, out d_opcion)
-                ? d_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                ? d_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -88,14 +88,14 @@ namespace Dalrazo.Api.Models
 
             var predeterminados = new[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
             };
 
             Opcion d_opcion;
             // Here desactivar is looked up first. A name present in both dictionaries takes its
             // configured values from the desactivar entry, not from activar.
             var parametros = desactivar != null && desactivar.TryGetValue(p_nombre, out d_opcion) || activar != null && activar.TryGetValue(p_nombre, out d_opcion)
-                ? d_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                ? d_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -116,12 +116,12 @@ namespace Dalrazo.Api.Models
 
             var predeterminados = new[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
             };
 
             Opcion d_opcion;
             var parametros = activar != null && activar.TryGetValue(p_nombre, out d_opcion) || desactivar != null && desactivar.TryGetValue(p_nombre, out d_opcion)
-                ? d_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                ? d_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -140,15 +140,15 @@ namespace Dalrazo.Api.Models
 
             var predeterminados = new[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
             };
 
             Opcion d_opcion;
             // The lookup order is the same as in the other Activable overloads: an entry in
             // desactivar for the same name supplies the parameters ahead of the one in activar.
             var parametros = desactivar != null && desactivar.TryGetValue(p_nombre, out d_opcion) || activar != null && activar.TryGetValue(p_nombre, out d_opcion)
-                ? d_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                ? d_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -167,13 +167,13 @@ namespace Dalrazo.Api.Models
 
             var predeterminados = new[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
             };
 
             Opcion d_opcion;
             var parametros = activar != null && activar.TryGetValue(p_nombre, out d_opcion) || desactivar != null && desactivar.TryGetValue(p_nombre, out d_opcion)
-                ? d_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                ? d_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -192,14 +192,14 @@ namespace Dalrazo.Api.Models
 
             var predeterminados = new[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
             };
 
             Opcion d_opcion;
             var parametros = desactivar != null && desactivar.TryGetValue(p_nombre, out d_opcion) || activar != null && activar.TryGetValue(p_nombre, out d_opcion)
-                ? d_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                ? d_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -218,14 +218,14 @@ namespace Dalrazo.Api.Models
 
             var predeterminados = new[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
             };
 
             Opcion d_opcion;
             var parametros = activar != null && activar.TryGetValue(p_nombre, out d_opcion) || desactivar != null && desactivar.TryGetValue(p_nombre, out d_opcion)
-                ? d_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                ? d_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -244,15 +244,15 @@ namespace Dalrazo.Api.Models
 
             var predeterminados = new[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
             };
 
             Opcion d_opcion;
             var parametros = desactivar != null && desactivar.TryGetValue(p_nombre, out d_opcion) || activar != null && activar.TryGetValue(p_nombre, out d_opcion)
-                ? d_opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                ? d_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(predeterminados.Skip(d_opcion.Parametros.Length))
                     .Take(predeterminados.Length)
                     .Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo

@@ -24,12 +24,12 @@ namespace Dalrazo.Api.Models
 			// Each slot is typed by the default's runtime type, or by the declared type when the
 			// default is null. With a default of 0 for an object-typed argument, the slot type is
 			// Int32, so configured values are converted to Int32.
-			ValorTipo<object, Type>[] predeterminados = new[]
+			ValorTipado<object, Type>[] predeterminados = new[]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
 			};
 
 			Opcion opcion;
@@ -43,7 +43,7 @@ namespace Dalrazo.Api.Models
 				// slot goes through Convert.ChangeType, so "5" with an int default becomes 5. A
 				// value that is not IConvertible and differs in type throws, and so does a null
 				// value for a value-type slot.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -73,13 +73,13 @@ namespace Dalrazo.Api.Models
 
 			// Slot types come from the defaults' runtime types, with the declared type used when a
 			// default is null. Conversions below target these types.
-			ValorTipo<object, Type>[] predeterminados = new[]
+			ValorTipado<object, Type>[] predeterminados = new[]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
-				new ValorTipo<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
 			};
 
 			Opcion opcion;
@@ -91,7 +91,7 @@ namespace Dalrazo.Api.Models
 				// Configured values go left to right, with defaults for the remaining slots out of
 				// five. Surplus values are ignored. Mismatched types are converted with
 				// Convert.ChangeType, which throws on values it cannot convert.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -118,13 +118,13 @@ namespace Dalrazo.Api.Models
 				return null;
 			}
 
-			ValorTipo<object, Type>[] predeterminados = new[]
+			ValorTipado<object, Type>[] predeterminados = new[]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
-				new ValorTipo<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
 			};
 
 			Opcion opcion;
@@ -134,7 +134,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Same binding as above. A null configured value is typed as object, so it is
 				// converted to the slot type, which fails for value-type slots.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -158,14 +158,14 @@ namespace Dalrazo.Api.Models
 				return null;
 			}
 
-			ValorTipo<object, Type>[] predeterminados = new[]
+			ValorTipado<object, Type>[] predeterminados = new[]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
-				new ValorTipo<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
-				new ValorTipo<object, Type>(p_predeterminado5, p_predeterminado5?.GetType()??typeof(TArg5)),
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
+				new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType()??typeof(TArg5)),
 			};
 
 			Opcion opcion;
@@ -174,7 +174,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Configured values fill slots 0 to 5 in order, with defaults after them. Anything
 				// beyond six is dropped.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -199,14 +199,14 @@ namespace Dalrazo.Api.Models
 				return null;
 			}
 
-			ValorTipo<object, Type>[] predeterminados = new[]
+			ValorTipado<object, Type>[] predeterminados = new[]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
-				new ValorTipo<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
-				new ValorTipo<object, Type>(p_predeterminado5, p_predeterminado5?.GetType()??typeof(TArg5)),
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
+				new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType()??typeof(TArg5)),
 			};
 
 			Opcion opcion;
@@ -215,7 +215,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Binding is by position. Three configured values against six defaults keep
 				// defaults 3 to 5.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -239,15 +239,15 @@ namespace Dalrazo.Api.Models
 				return null;
 			}
 
-			ValorTipo<object, Type>[] predeterminados = new[]
+			ValorTipado<object, Type>[] predeterminados = new[]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
-				new ValorTipo<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
-				new ValorTipo<object, Type>(p_predeterminado5, p_predeterminado5?.GetType()??typeof(TArg5)),
-				new ValorTipo<object, Type>(p_predeterminado6, p_predeterminado6?.GetType()??typeof(TArg6)),
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
+				new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType()??typeof(TArg5)),
+				new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType()??typeof(TArg6)),
 			};
 
 			Opcion opcion;
@@ -256,7 +256,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Configured values beyond seven are ignored. Missing ones take the defaults, and
 				// mismatched types are converted.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -280,15 +280,15 @@ namespace Dalrazo.Api.Models
 				return null;
 			}
 
-			ValorTipo<object, Type>[] predeterminados = new[]
+			ValorTipado<object, Type>[] predeterminados = new[]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
-				new ValorTipo<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
-				new ValorTipo<object, Type>(p_predeterminado5, p_predeterminado5?.GetType()??typeof(TArg5)),
-				new ValorTipo<object, Type>(p_predeterminado6, p_predeterminado6?.GetType()??typeof(TArg6)),
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
+				new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType()??typeof(TArg5)),
+				new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType()??typeof(TArg6)),
 			};
 
 			Opcion opcion;
@@ -297,7 +297,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Same positional binding over seven slots. A failed conversion throws here, at
 				// wrap time, not when the returned function runs.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -321,16 +321,16 @@ namespace Dalrazo.Api.Models
 				return null;
 			}
 
-			ValorTipo<object, Type>[] predeterminados = new[]
+			ValorTipado<object, Type>[] predeterminados = new[]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
-				new ValorTipo<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
-				new ValorTipo<object, Type>(p_predeterminado5, p_predeterminado5?.GetType()??typeof(TArg5)),
-				new ValorTipo<object, Type>(p_predeterminado6, p_predeterminado6?.GetType()??typeof(TArg6)),
-				new ValorTipo<object, Type>(p_predeterminado7, p_predeterminado7?.GetType()??typeof(TArg7)),
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType()??typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType()??typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType()??typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType()??typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType()??typeof(TArg4)),
+				new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType()??typeof(TArg5)),
+				new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType()??typeof(TArg6)),
+				new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType()??typeof(TArg7)),
 			};
 
 			Opcion opcion;
@@ -339,7 +339,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Configured values fill slots 0 to 7 in order, and defaults fill any remaining
 				// slots. Conversion errors surface here.
-				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{

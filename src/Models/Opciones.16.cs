@@ -12,15 +12,15 @@ namespace Dalrazo.Api.Models {
             // Each slot's expected type is the runtime type of its default, or the declared type
             // argument when the default is null. A non-null default of a derived type therefore
             // makes configured values convert to that derived type, not to the type argument.
-            Par<object,Type>[] v_predeterminados = new[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new Par<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new Par<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new Par<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new Par<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new Par<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new Par<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7))
+            ValorTipado<object,Type>[] v_predeterminados = new[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7))
             };
 
             object[] v_parametros;
@@ -35,7 +35,7 @@ namespace Dalrazo.Api.Models {
                 // 3-7 from p_predeterminado3..7. With 10 configured values, only the first 8 are
                 // used. Zip then pairs each chosen value with the default at the same index, so
                 // every value is converted to that slot's expected type.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 // With no configured option, the defaults are passed exactly as given and no
@@ -72,16 +72,16 @@ namespace Dalrazo.Api.Models {
                 return null;
             }
 
-            Par<object, Type>[] v_predeterminados = new[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new Par<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new Par<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new Par<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new Par<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new Par<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new Par<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new Par<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8))
+            ValorTipado<object, Type>[] v_predeterminados = new[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8))
             };
 
             object[] v_parametros;
@@ -96,7 +96,7 @@ namespace Dalrazo.Api.Models {
                 // when a number is out of range for the target (OverflowException). All of these
                 // surface here, when the wrapper is built, not when it is called. Parametros must
                 // be non-null, because its Length is read.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
@@ -132,16 +132,16 @@ namespace Dalrazo.Api.Models {
                 return null;
             }
 
-            Par<object, Type>[] v_predeterminados = new[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new Par<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new Par<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new Par<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new Par<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new Par<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new Par<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new Par<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8))
+            ValorTipado<object, Type>[] v_predeterminados = new[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8))
             };
 
             object[] v_parametros;
@@ -150,7 +150,7 @@ namespace Dalrazo.Api.Models {
                 // The same slot filling and conversion apply as in the other overloads. A
                 // Nullable<T> slot with a null default has a Nullable<T> expected type, which
                 // Convertir turns into T.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
@@ -180,17 +180,17 @@ namespace Dalrazo.Api.Models {
                 return null;
             }
 
-            Par<object, Type>[] v_predeterminados = new[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new Par<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new Par<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new Par<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new Par<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new Par<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new Par<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new Par<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new Par<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9))
+            ValorTipado<object, Type>[] v_predeterminados = new[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9))
             };
 
             object[] v_parametros;
@@ -200,7 +200,7 @@ namespace Dalrazo.Api.Models {
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))) {
                 // Ten slots: configured values beyond the tenth are dropped, and missing ones take
                 // defaults from that index on.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
@@ -230,17 +230,17 @@ namespace Dalrazo.Api.Models {
                 return null;
             }
 
-            Par<object, Type>[] v_predeterminados = new[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new Par<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new Par<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new Par<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new Par<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new Par<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new Par<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new Par<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new Par<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9))
+            ValorTipado<object, Type>[] v_predeterminados = new[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9))
             };
 
             object[] v_parametros;
@@ -248,7 +248,7 @@ namespace Dalrazo.Api.Models {
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))) {
                 // Parameters come from activar, because a name in desactivar has already returned
                 // null.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
@@ -278,18 +278,18 @@ namespace Dalrazo.Api.Models {
                 return null;
             }
 
-            Par<object, Type>[] v_predeterminados = new[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new Par<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new Par<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new Par<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new Par<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new Par<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new Par<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new Par<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new Par<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new Par<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10))
+            ValorTipado<object, Type>[] v_predeterminados = new[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10))
             };
 
             object[] v_parametros;
@@ -298,7 +298,7 @@ namespace Dalrazo.Api.Models {
             // parameters from the desactivar entry.
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))) {
                 // With eleven slots, 4 configured values fill slots 0-3 and defaults fill 4-10.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
@@ -330,18 +330,18 @@ namespace Dalrazo.Api.Models {
                 return null;
             }
 
-            Par<object, Type>[] v_predeterminados = new[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new Par<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new Par<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new Par<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new Par<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new Par<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new Par<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new Par<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new Par<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new Par<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10))
+            ValorTipado<object, Type>[] v_predeterminados = new[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10))
             };
 
             object[] v_parametros;
@@ -349,7 +349,7 @@ namespace Dalrazo.Api.Models {
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))) {
                 // Conversion failures are thrown here, when the wrapper is built, not later on
                 // call.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object,Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else {
                 v_parametros = v_predeterminados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();

@@ -21,19 +21,19 @@ namespace Dalrazo.Api.Models
             // That type is the runtime type of the default, or the declared TArg when the default
             // is null. For example, a default of 5 for an object parameter makes the target type
             // int, not object.
-            Par<object, Type>[] v_predetermindados = new Par<object, Type>[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new Par<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new Par<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new Par<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new Par<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new Par<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new Par<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new Par<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new Par<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new Par<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                new Par<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
+            ValorTipado<object, Type>[] v_predetermindados = new ValorTipado<object, Type>[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
             };
             // Conversion happens once, here. The returned function reuses these values on every
             // call and does not reread the options.
@@ -42,7 +42,7 @@ namespace Dalrazo.Api.Models
             // If p_nombre is in both dictionaries, the desactivar entry supplies the values.
             // Desactivable checks the two dictionaries in the opposite order.
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The casts rely on each slot holding the default's runtime type or a converted value,
@@ -69,26 +69,26 @@ namespace Dalrazo.Api.Models
             // Unlike Activable, a null desactivar dictionary leaves the feature on.
             if (this.desactivar != null && this.desactivar.ContainsKey(p_nombre))
                 return null;
-            Par<object, Type>[] v_predetermindados = new Par<object, Type>[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new Par<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new Par<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new Par<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new Par<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new Par<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new Par<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new Par<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new Par<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new Par<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                new Par<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
+            ValorTipado<object, Type>[] v_predetermindados = new ValorTipado<object, Type>[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
             };
             object[] v_parametros;
             Opcion v_opcion;
             // The activar entry supplies the values first. If the name is in neither dictionary,
             // the else branch uses the defaults alone.
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The arguments are fixed when this method runs, so later changes to the options do
@@ -128,15 +128,15 @@ namespace Dalrazo.Api.Models
                 return null;
             // With one default, Take(1) keeps only the first configured value and ignores any
             // others.
-            Par<object, Type>[] v_predetermindados = new Par<object, Type>[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+            ValorTipado<object, Type>[] v_predetermindados = new ValorTipado<object, Type>[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
             };
             object[] v_parametros;
             Opcion v_opcion;
             // The desactivar entry wins over the activar entry when both exist, matching the
             // twelve-default overload.
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // Only slot 0 is bound. The caller's arguments pass straight through, unconverted.
@@ -150,15 +150,15 @@ namespace Dalrazo.Api.Models
         {
             if (this.desactivar != null && this.desactivar.ContainsKey(p_nombre))
                 return null;
-            Par<object, Type>[] v_predetermindados = new Par<object, Type>[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+            ValorTipado<object, Type>[] v_predetermindados = new ValorTipado<object, Type>[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
             };
             object[] v_parametros;
             Opcion v_opcion;
             // The activar entry takes precedence, and the defaults are used when neither
             // dictionary has the name.
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // Slot 0 comes from the option or the default. The rest come from the caller at
@@ -175,15 +175,15 @@ namespace Dalrazo.Api.Models
                 return null;
             // With two defaults, a single configured value fills slot 0 and the default fills slot
             // 1.
-            Par<object, Type>[] v_predetermindados = new Par<object, Type>[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+            ValorTipado<object, Type>[] v_predetermindados = new ValorTipado<object, Type>[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
             };
             object[] v_parametros;
             Opcion v_opcion;
             // The desactivar entry is consulted before activar for the values.
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The returned function takes the eleven remaining arguments in their original order.
@@ -197,15 +197,15 @@ namespace Dalrazo.Api.Models
         {
             if (this.desactivar != null && this.desactivar.ContainsKey(p_nombre))
                 return null;
-            Par<object, Type>[] v_predetermindados = new Par<object, Type>[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+            ValorTipado<object, Type>[] v_predetermindados = new ValorTipado<object, Type>[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
             };
             object[] v_parametros;
             Opcion v_opcion;
             // Same precedence as the other Desactivable overloads: activar first, then desactivar.
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             return (p_arg2, p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8,      p_arg9, p_arg10, p_arg11, p_arg12) => p_func((TArg0)v_parametros[0], (TArg1)v_parametros[1], p_arg2, p_arg3, p_arg4, p_arg5, p_arg6, p_arg7, p_arg8,      p_arg9, p_arg10, p_arg11, p_arg12);
@@ -219,16 +219,16 @@ namespace Dalrazo.Api.Models
             if (this.activar == null || !this.activar.ContainsKey(p_nombre))
                 return null;
             // Configured values beyond three are discarded by Take.
-            Par<object, Type>[] v_predetermindados = new Par<object, Type>[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new Par<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+            ValorTipado<object, Type>[] v_predetermindados = new ValorTipado<object, Type>[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
             };
             object[] v_parametros;
             Opcion v_opcion;
             // The desactivar entry is consulted before activar for the values.
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)) || (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The ten remaining arguments pass through from the caller without conversion.
@@ -242,17 +242,17 @@ namespace Dalrazo.Api.Models
         {
             if (this.desactivar != null && this.desactivar.ContainsKey(p_nombre))
                 return null;
-            Par<object, Type>[] v_predetermindados = new Par<object, Type>[] {
-                new Par<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new Par<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new Par<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+            ValorTipado<object, Type>[] v_predetermindados = new ValorTipado<object, Type>[] {
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
             };
             object[] v_parametros;
             Opcion v_opcion;
             // The activar entry takes precedence. An option listed nowhere falls back to the
             // defaults.
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new Par<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predetermindados.Skip(v_opcion.Parametros.Length)).Take(v_predetermindados.Length).Zip(v_predetermindados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             else
                 v_parametros = v_predetermindados.Select(p_predeterminado => p_predeterminado.Valor).ToArray();
             // The bound slots are computed once. A conversion failure therefore surfaces when the

@@ -34,7 +34,7 @@ namespace Dalrazo.Api.Models
             // default's runtime type, or the declared generic type when the default is null. So a
             // default boxed as a derived type makes configured values convert to that derived
             // type, not to TArg0..TArg3.
-            ValorTipo<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+            ValorTipado<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                                                     new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                                                     new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
                                                     new(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)) ];
@@ -49,7 +49,7 @@ namespace Dalrazo.Api.Models
                 // Parametros.Length takes its default, and extra configured values are dropped by
                 // Take. Example: with four defaults (a, b, c, d) and Parametros = [x, y], the
                 // slots become (x, y, c, d).
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -86,7 +86,7 @@ namespace Dalrazo.Api.Models
             // Each target type is the default's runtime type, or the declared generic type when
             // the default is null. The order of slots must match the order of the leading
             // parameters of p_func, because the values are later cast back by position.
-            ValorTipo<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+            ValorTipado<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                                                     new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                                                     new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
                                                     new(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)) ];
@@ -98,7 +98,7 @@ namespace Dalrazo.Api.Models
             if (activar is not null && activar.TryGetValue(p_nombre, out Opcion v_opcion) ||
                 desactivar is not null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -132,7 +132,7 @@ namespace Dalrazo.Api.Models
                 return null;
 
             object[] v_parametros;
-            ValorTipo<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+            ValorTipado<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                                                     new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                                                     new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
                                                     new(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
@@ -145,7 +145,7 @@ namespace Dalrazo.Api.Models
             {
                 // Configured values fill slots 0..4 by position; the defaults cover the rest, and
                 // values are converted to each slot's recorded type.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -174,7 +174,7 @@ namespace Dalrazo.Api.Models
                 return null;
 
             object[] v_parametros;
-            ValorTipo<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+            ValorTipado<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                                                     new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                                                     new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
                                                     new(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
@@ -186,7 +186,7 @@ namespace Dalrazo.Api.Models
             {
                 // Slots 0..4 are filled by position with the same rules for defaults, truncation
                 // and conversion as above.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -217,7 +217,7 @@ namespace Dalrazo.Api.Models
                 return null;
 
             object[] v_parametros;
-            ValorTipo<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+            ValorTipado<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                                                     new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                                                     new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
                                                     new(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
@@ -230,7 +230,7 @@ namespace Dalrazo.Api.Models
             {
                 // Configured values fill slots 0..5 in order, with defaults for missing slots;
                 // extra values are ignored and values are converted to each slot's type.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -260,7 +260,7 @@ namespace Dalrazo.Api.Models
                 return null;
 
             object[] v_parametros;
-            ValorTipo<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+            ValorTipado<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                                                     new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                                                     new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
                                                     new(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
@@ -272,7 +272,7 @@ namespace Dalrazo.Api.Models
                 desactivar is not null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
                 // Slots 0..5 are filled the same way as in the other overloads.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -303,7 +303,7 @@ namespace Dalrazo.Api.Models
                 return null;
 
             object[] v_parametros;
-            ValorTipo<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+            ValorTipado<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                                                     new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                                                     new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
                                                     new(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
@@ -317,7 +317,7 @@ namespace Dalrazo.Api.Models
             {
                 // Configured values fill slots 0..6 in order, defaults fill the rest, extra values
                 // are dropped, and mismatched types are converted.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {
@@ -348,7 +348,7 @@ namespace Dalrazo.Api.Models
                 return null;
 
             object[] v_parametros;
-            ValorTipo<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+            ValorTipado<object, Type>[] v_predeterminados = [ new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                                                     new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                                                     new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
                                                     new(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
@@ -361,7 +361,7 @@ namespace Dalrazo.Api.Models
                 desactivar is not null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
                 // Slots 0..6 are filled the same way as in the other overloads.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
             }
             else
             {

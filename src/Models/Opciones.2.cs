@@ -25,7 +25,7 @@ namespace Dalrazo.Api.Models
                 // Each default is paired with its runtime type, or with TArg0 when the default is
                 // null. Stored values are converted to this type, so a default of a derived type
                 // makes stored values convert to that derived type rather than to TArg0.
-                Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
+                ValorTipado<Object, Type>[] v_parametrosPredeterminados = new[] { new ValorTipado<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
                 // A name present in both dictionaries takes its parameters from desactivar, not
                 // from activar. Changing the order of these checks changes which stored values
                 // win.
@@ -39,11 +39,11 @@ namespace Dalrazo.Api.Models
                     // Convert.ChangeType. That call throws InvalidCastException for a value-type
                     // target. Unconvertible text throws FormatException here, when the wrapper is
                     // built, not when it is called.
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (activar != null && activar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -73,7 +73,7 @@ namespace Dalrazo.Api.Models
                 Object[] v_parametros;
                 // The type rule is the same as in Activable: the runtime type of the default, or
                 // TArg0 when the default is null.
-                Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
+                ValorTipado<Object, Type>[] v_parametrosPredeterminados = new[] { new ValorTipado<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
                 // Here activar is checked first, the opposite order to Activable. A name found in
                 // activar supplies its parameters even though this method gates on desactivar.
                 if (this.activar != null && this.activar.TryGetValue(p_nombre, out Opcion v_opcion))
@@ -81,11 +81,11 @@ namespace Dalrazo.Api.Models
                     // The merge and conversion rules are the same as in Activable: stored values
                     // fill from the left, missing ones come from the defaults, and extra stored
                     // values are dropped.
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -111,16 +111,16 @@ namespace Dalrazo.Api.Models
                 Object[] v_parametros;
                 // The default order sets the slot order: stored parameter 0 maps to TArg0 and
                 // parameter 1 maps to TArg1.
-                Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
+                ValorTipado<Object, Type>[] v_parametrosPredeterminados = new[] { new ValorTipado<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
                 if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))
                 {
                     // Example: stored [1L] with defaults (0, "x") converts Int64 to Int32 to give
                     // 1, and "x" fills the second slot.
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -147,14 +147,14 @@ namespace Dalrazo.Api.Models
                 Object[] v_parametros;
                 // Each slot's target type is that default's runtime type, or its generic type when
                 // the default is null.
-                Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
+                ValorTipado<Object, Type>[] v_parametrosPredeterminados = new[] { new ValorTipado<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
                 if (this.activar != null && this.activar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -181,14 +181,14 @@ namespace Dalrazo.Api.Models
                 Object[] v_parametros;
                 // Three slots are used, so up to three stored parameters are used and the rest are
                 // ignored.
-                Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new Par<Object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)) };
+                ValorTipado<Object, Type>[] v_parametrosPredeterminados = new[] { new ValorTipado<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new ValorTipado<Object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)) };
                 if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -212,14 +212,14 @@ namespace Dalrazo.Api.Models
             else
             {
                 Object[] v_parametros;
-                Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new Par<Object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)) };
+                ValorTipado<Object, Type>[] v_parametrosPredeterminados = new[] { new ValorTipado<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new ValorTipado<Object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)) };
                 if (this.activar != null && this.activar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -275,16 +275,16 @@ namespace Dalrazo.Api.Models
             else
             {
                 Object[] v_parametros;
-                Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
+                ValorTipado<Object, Type>[] v_parametrosPredeterminados = new[] { new ValorTipado<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
                 // As in the three-argument forms, desactivar's stored parameters take precedence
                 // over activar's for the same name.
                 if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -309,14 +309,14 @@ namespace Dalrazo.Api.Models
             else
             {
                 Object[] v_parametros;
-                Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
+                ValorTipado<Object, Type>[] v_parametrosPredeterminados = new[] { new ValorTipado<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
                 if (this.activar != null && this.activar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -339,14 +339,14 @@ namespace Dalrazo.Api.Models
             else
             {
                 Object[] v_parametros;
-                Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
+                ValorTipado<Object, Type>[] v_parametrosPredeterminados = new[] { new ValorTipado<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
                 if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -369,14 +369,14 @@ namespace Dalrazo.Api.Models
             else
             {
                 Object[] v_parametros;
-                Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
+                ValorTipado<Object, Type>[] v_parametrosPredeterminados = new[] { new ValorTipado<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)) };
                 if (this.activar != null && this.activar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -401,14 +401,14 @@ namespace Dalrazo.Api.Models
                 Object[] v_parametros;
                 // If there are fewer stored parameters than defaults, the trailing slots use the
                 // defaults. Example: stored ["a"] with three defaults uses defaults 1 and 2.
-                Par<Object, Type>[] v_parametrosPredeterminados = new[] { new Par<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new Par<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new Par<Object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)) };
+                ValorTipado<Object, Type>[] v_parametrosPredeterminados = new[] { new ValorTipado<Object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<Object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new ValorTipado<Object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)) };
                 if (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out Opcion v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else if (this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion))
                 {
-                    v_parametros = v_opcion.Parametros.Select(p => new Par<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = v_opcion.Parametros.Select(p => new ValorTipado<Object, Type>(p, p?.GetType() ?? typeof(Object))).Concat(v_parametrosPredeterminados.Skip(v_opcion.Parametros.Length)).Take(v_parametrosPredeterminados.Length).Zip(v_parametrosPredeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {

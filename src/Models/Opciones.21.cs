@@ -21,9 +21,9 @@ namespace Dalrazo.Api.Models
       // Each default carries its runtime type when it is non-null, or else the declared generic
       // type. That type is the target for converting stored parameters, so a default of a derived
       // type makes stored values convert to that derived type.
-      i<object, Type>[] v_predeterminados =
+      ValorTipado<object, Type>[] v_predeterminados =
       {
-        new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+        new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
       };
       Object[] v_parametros;
       Opcion v_opcion;
@@ -38,7 +38,7 @@ namespace Dalrazo.Api.Models
         // [7, "x", true]. With stored ["7", "y", "false", "z"], the result is [7, "y", false] and
         // "z" is ignored.
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new ValorTipado<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -66,10 +66,10 @@ namespace Dalrazo.Api.Models
       // A missing activar dictionary, or a name absent from it, means off. Presence in desactivar
       // does not turn this off.
       if (this.activar == null || !this.activar.ContainsKey(p_nombre)) return null;
-      i<object, Type>[] v_predeterminados =
+      ValorTipado<object, Type>[] v_predeterminados =
       {
-        new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-        new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+        new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+        new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
       };
       Object[] v_parametros;
       Opcion v_opcion;
@@ -80,7 +80,7 @@ namespace Dalrazo.Api.Models
         // Same merge as the one-argument form. With two defaults (a, b) and one stored value s,
         // the fixed arguments are (s converted to a's type, b).
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new ValorTipado<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -106,10 +106,10 @@ namespace Dalrazo.Api.Models
       // This check comes before any conversion, so a disabled feature never runs
       // Convert.ChangeType.
       if (this.desactivar != null && this.desactivar.ContainsKey(p_nombre)) return null;
-      i<object, Type>[] v_predeterminados =
+      ValorTipado<object, Type>[] v_predeterminados =
       {
-        new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-        new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+        new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+        new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
       };
       Object[] v_parametros;
       Opcion v_opcion;
@@ -118,7 +118,7 @@ namespace Dalrazo.Api.Models
         // Stored values beyond the second are ignored. Missing ones fall back to p_predeterminado0
         // and p_predeterminado1 in order.
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new ValorTipado<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -142,11 +142,11 @@ namespace Dalrazo.Api.Models
       (String p_nombre, Func<TArg0, TArg1, TArg2, TArg3, TArg4, TArg5, TArg6, TArg7, TArg8, TArg9, TArg10, TArg11, TArg12, TArg13, TResultado> p_func, TArg0 p_predeterminado0, TArg1 p_predeterminado1, TArg2 p_predeterminado2)
     {
       if (this.activar == null || !this.activar.ContainsKey(p_nombre)) return null;
-      i<object, Type>[] v_predeterminados =
+      ValorTipado<object, Type>[] v_predeterminados =
       {
-        new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-        new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-        new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+        new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+        new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+        new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
       };
       Object[] v_parametros;
       Opcion v_opcion;
@@ -157,7 +157,7 @@ namespace Dalrazo.Api.Models
         // Position i of the stored list always pairs with default i. Stored values cannot skip a
         // position to reach a later one.
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new ValorTipado<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -181,11 +181,11 @@ namespace Dalrazo.Api.Models
       (String p_nombre, Func<TArg0, TArg1, TArg2, TArg3, TArg4, TArg5, TArg6, TArg7, TArg8, TArg9, TArg10, TArg11, TArg12, TArg13, TResultado> p_func, TArg0 p_predeterminado0, TArg1 p_predeterminado1, TArg2 p_predeterminado2)
     {
       if (this.desactivar != null && this.desactivar.ContainsKey(p_nombre)) return null;
-      i<object, Type>[] v_predeterminados =
+      ValorTipado<object, Type>[] v_predeterminados =
       {
-        new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-        new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-        new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+        new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+        new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+        new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
       };
       Object[] v_parametros;
       Opcion v_opcion;
@@ -194,7 +194,7 @@ namespace Dalrazo.Api.Models
         // For example, with defaults (0, "", false) and stored [3, "k"], the fixed arguments are
         // (3, "k", false).
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new ValorTipado<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -218,12 +218,12 @@ namespace Dalrazo.Api.Models
       (String p_nombre, Func<TArg0, TArg1, TArg2, TArg3, TArg4, TArg5, TArg6, TArg7, TArg8, TArg9, TArg10, TArg11, TArg12, TArg13, TResultado> p_func, TArg0 p_predeterminado0, TArg1 p_predeterminado1, TArg2 p_predeterminado2, TArg3 p_predeterminado3)
     {
       if (this.activar == null || !this.activar.ContainsKey(p_nombre)) return null;
-      i<object, Type>[] v_predeterminados =
+      ValorTipado<object, Type>[] v_predeterminados =
       {
-        new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-        new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-        new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-        new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+        new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+        new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+        new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+        new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
       };
       Object[] v_parametros;
       Opcion v_opcion;
@@ -232,7 +232,7 @@ namespace Dalrazo.Api.Models
       {
         // The result always has exactly four elements, whatever the length of Parametros.
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new ValorTipado<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -255,12 +255,12 @@ namespace Dalrazo.Api.Models
       (String p_nombre, Func<TArg0, TArg1, TArg2, TArg3, TArg4, TArg5, TArg6, TArg7, TArg8, TArg9, TArg10, TArg11, TArg12, TArg13, TResultado> p_func, TArg0 p_predeterminado0, TArg1 p_predeterminado1, TArg2 p_predeterminado2, TArg3 p_predeterminado3)
     {
       if (this.desactivar != null && this.desactivar.ContainsKey(p_nombre)) return null;
-      i<object, Type>[] v_predeterminados =
+      ValorTipado<object, Type>[] v_predeterminados =
       {
-        new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-        new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-        new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-        new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+        new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+        new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+        new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+        new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
       };
       Object[] v_parametros;
       Opcion v_opcion;
@@ -268,7 +268,7 @@ namespace Dalrazo.Api.Models
       if ((this.activar != null && this.activar.TryGetValue(p_nombre, out v_opcion)) || (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out v_opcion)))
       {
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new ValorTipado<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).
@@ -291,13 +291,13 @@ namespace Dalrazo.Api.Models
       (String p_nombre, Func<TArg0, TArg1, TArg2, TArg3, TArg4, TArg5, TArg6, TArg7, TArg8, TArg9, TArg10, TArg11, TArg12, TArg13, TResultado> p_func, TArg0 p_predeterminado0, TArg1 p_predeterminado1, TArg2 p_predeterminado2, TArg3 p_predeterminado3, TArg4 p_predeterminado4)
     {
       if (this.activar == null || !this.activar.ContainsKey(p_nombre)) return null;
-      i<object, Type>[] v_predeterminados =
+      ValorTipado<object, Type>[] v_predeterminados =
       {
-        new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-        new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-        new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-        new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-        new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+        new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+        new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+        new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+        new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+        new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
       };
       Object[] v_parametros;
       Opcion v_opcion;
@@ -307,7 +307,7 @@ namespace Dalrazo.Api.Models
         // Conversion targets follow the runtime type of each default. For example, with a default
         // of 1 (int) and a stored "2", the result is the int 2.
         v_parametros = v_opcion.Parametros.
-          Select((Object p_parametro) => new i<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
+          Select((Object p_parametro) => new ValorTipado<Object, Type>(p_parametro, (p_parametro?.GetType() ?? typeof(Object)))).
           Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).
           Take(v_predeterminados.Length).
           Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).

@@ -26,11 +26,11 @@ namespace Dalrazo.Api.Models
                 // later cast to TArg succeeds only if this type is TArg itself or derives from it.
                 var v_predeterminados = new[]
                 {
-                    new Par<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                    new Par<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                    new Par<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                    new Par<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                    new Par<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4))
+                    new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                    new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                    new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                    new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                    new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4))
                 };
                 // Stored values come from activar first and fall back to desactivar. Because of
                 // the early return above, the desactivar lookup cannot succeed here, so in
@@ -48,7 +48,7 @@ namespace Dalrazo.Api.Models
                     // conversion out of range, such as Int64 to Int32, throws OverflowException.
                     // All of these exceptions are raised here, when the function is built, not
                     // when it is called.
-                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = activada.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -81,12 +81,12 @@ namespace Dalrazo.Api.Models
                 // Stored values are converted to these types.
                 var v_predeterminados = new[]
                 {
-                    new Par<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                    new Par<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                    new Par<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                    new Par<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                    new Par<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                    new Par<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
+                    new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                    new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                    new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                    new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                    new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                    new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
                 };
                 // Stored values are taken from desactivar first, then from activar. This is the
                 // reverse of the Desactivable order, so a name present in both dictionaries gets
@@ -97,7 +97,7 @@ namespace Dalrazo.Api.Models
                     // defaults for the rest, extra values dropped, and conversion through
                     // ChangeType when the types differ. Any conversion failure throws here, at
                     // build time.
-                    v_parametros = desactivada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = desactivada.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -126,12 +126,12 @@ namespace Dalrazo.Api.Models
             {
                 var v_predeterminados = new[]
                 {
-                    new Par<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                    new Par<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                    new Par<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                    new Par<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                    new Par<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                    new Par<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
+                    new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                    new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                    new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                    new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                    new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                    new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
                 };
                 // Only activar can supply values here, since a desactivar hit has already
                 // returned.
@@ -140,7 +140,7 @@ namespace Dalrazo.Api.Models
                     // Values are merged by position with the defaults and converted to the
                     // default's type. Example: stored [1L] with defaults (0, 0, ...) gives Int32
                     // 1, and the remaining positions keep their defaults.
-                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = activada.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -167,20 +167,20 @@ namespace Dalrazo.Api.Models
             {
                 var v_predeterminados = new[]
                 {
-                    new Par<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                    new Par<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                    new Par<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                    new Par<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                    new Par<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                    new Par<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                    new Par<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6))
+                    new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                    new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                    new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                    new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                    new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                    new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                    new ValorTipado<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6))
                 };
                 // desactivar is consulted before activar for the stored values.
                 if ((desactivar != null && desactivar.TryGetValue(p_nombre, out var desactivada)) || (activar != null && activar.TryGetValue(p_nombre, out desactivada)))
                 {
                     // Stored values beyond the seventh are ignored, and missing ones take their
                     // defaults. Conversion errors surface here.
-                    v_parametros = desactivada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = desactivada.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -207,20 +207,20 @@ namespace Dalrazo.Api.Models
             {
                 var v_predeterminados = new[]
                 {
-                    new Par<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                    new Par<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                    new Par<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                    new Par<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                    new Par<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                    new Par<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                    new Par<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6))
+                    new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                    new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                    new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                    new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                    new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                    new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                    new ValorTipado<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6))
                 };
                 // Only activar can match here, because desactivar hits have already returned null.
                 if ((activar != null && activar.TryGetValue(p_nombre, out var activada)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out activada)))
                 {
                     // Values are merged and converted the same way as in the other overloads, for
                     // seven positions.
-                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = activada.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -247,21 +247,21 @@ namespace Dalrazo.Api.Models
             {
                 var v_predeterminados = new[]
                 {
-                    new Par<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                    new Par<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                    new Par<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                    new Par<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                    new Par<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                    new Par<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                    new Par<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                    new Par<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7))
+                    new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                    new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                    new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                    new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                    new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                    new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                    new ValorTipado<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                    new ValorTipado<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7))
                 };
                 // A name present in both dictionaries takes its stored values from desactivar.
                 if ((desactivar != null && desactivar.TryGetValue(p_nombre, out var desactivada)) || (activar != null && activar.TryGetValue(p_nombre, out desactivada)))
                 {
                     // Eight positions are filled from the stored values first and then from the
                     // defaults. Stored values beyond the eighth are discarded.
-                    v_parametros = desactivada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = desactivada.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(desactivada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {
@@ -288,21 +288,21 @@ namespace Dalrazo.Api.Models
             {
                 var v_predeterminados = new[]
                 {
-                    new Par<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                    new Par<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                    new Par<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                    new Par<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                    new Par<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                    new Par<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                    new Par<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                    new Par<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7))
+                    new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                    new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                    new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                    new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                    new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                    new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                    new ValorTipado<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                    new ValorTipado<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7))
                 };
                 // Only activar can supply the stored values at this point.
                 if ((activar != null && activar.TryGetValue(p_nombre, out var activada)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out activada)))
                 {
                     // A null stored value is converted only when its position's default is a
                     // reference type. For a value-type default it throws.
-                    v_parametros = activada.Parametros.Select(p_parametro => new Par<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+                    v_parametros = activada.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(activada.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
                 }
                 else
                 {

@@ -33,7 +33,7 @@ namespace Dalrazo.Api.Models
             // Each default is paired with its runtime type, not its declared one. A configured
             // value is therefore converted to that runtime type. When the default is null, the
             // declared type is used instead.
-            var v_predeterminados = new i<object, Type>[] {
+            var v_predeterminados = new ValorTipado<object, Type>[] {
                 new (p_predeterminado0! as object, p_predeterminado0?.GetType() ?? typeof(TArg0))
             };
 
@@ -45,7 +45,7 @@ namespace Dalrazo.Api.Models
             { 
                 // Si está en los diccionarios
                 v_parametros = valor!.Parametros.Select(p_parametro => 
-                    new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
                     p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -88,7 +88,7 @@ namespace Dalrazo.Api.Models
 
             // Each default is paired with its runtime type, or with the declared type when it is
             // null. Configured values are converted to that type.
-            var v_predeterminados = new i<object, Type>[] {
+            var v_predeterminados = new ValorTipado<object, Type>[] {
                 new (p_predeterminado0! as object, p_predeterminado0?.GetType() ?? typeof(TArg0))
             };
 
@@ -102,7 +102,7 @@ namespace Dalrazo.Api.Models
                 // gives 3 as Int32. A configured null has type object, so it goes through
                 // Convert.ChangeType.
                 v_parametros = valor!.Parametros.Select(p_parametro => 
-                    new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
                     p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -146,7 +146,7 @@ namespace Dalrazo.Api.Models
 
             // There is one entry per fixed argument, in argument order. The position of a
             // configured value decides which argument it replaces.
-            var v_predeterminados = new i<object, Type>[] {
+            var v_predeterminados = new ValorTipado<object, Type>[] {
                 new (p_predeterminado0! as object, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                 new (p_predeterminado1! as object, p_predeterminado1?.GetType() ?? typeof(TArg1))
             };
@@ -158,7 +158,7 @@ namespace Dalrazo.Api.Models
             { 
                 // Si está en los diccionarios
                 v_parametros = valor!.Parametros.Select(p_parametro => 
-                    new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
                     p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -200,7 +200,7 @@ namespace Dalrazo.Api.Models
 
             // There is one entry per fixed argument, typed by the runtime type of the default, or
             // by the declared type when the default is null.
-            var v_predeterminados = new i<object, Type>[] {
+            var v_predeterminados = new ValorTipado<object, Type>[] {
                 new (p_predeterminado0! as object, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                 new (p_predeterminado1! as object, p_predeterminado1?.GetType() ?? typeof(TArg1))
             };
@@ -214,7 +214,7 @@ namespace Dalrazo.Api.Models
                 // that cannot be parsed makes Convert.ChangeType throw here, before any delegate
                 // is returned.
                 v_parametros = valor!.Parametros.Select(p_parametro => 
-                    new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
                     p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -257,7 +257,7 @@ namespace Dalrazo.Api.Models
 
             // The order of entries matches TArg0 to TArg2. Configured values replace them by
             // position.
-            var v_predeterminados = new i<object, Type>[] {
+            var v_predeterminados = new ValorTipado<object, Type>[] {
                 new (p_predeterminado0! as object, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                 new (p_predeterminado1! as object, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                 new (p_predeterminado2! as object, p_predeterminado2?.GetType() ?? typeof(TArg2))
@@ -269,7 +269,7 @@ namespace Dalrazo.Api.Models
             { 
                 // Si está en los diccionarios
                 v_parametros = valor!.Parametros.Select(p_parametro => 
-                    new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
                     p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -311,7 +311,7 @@ namespace Dalrazo.Api.Models
 
             // The order of entries matches TArg0 to TArg2. Configured values replace them by
             // position.
-            var v_predeterminados = new i<object, Type>[] {
+            var v_predeterminados = new ValorTipado<object, Type>[] {
                 new (p_predeterminado0! as object, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                 new (p_predeterminado1! as object, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                 new (p_predeterminado2! as object, p_predeterminado2?.GetType() ?? typeof(TArg2))
@@ -325,7 +325,7 @@ namespace Dalrazo.Api.Models
                 // are dropped. A type mismatch is resolved with Convert.ChangeType, which throws
                 // when no conversion exists.
                 v_parametros = valor!.Parametros.Select(p_parametro => 
-                    new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
                     p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -369,7 +369,7 @@ namespace Dalrazo.Api.Models
 
             // The order of entries matches TArg0 to TArg3. Configured values replace them by
             // position.
-            var v_predeterminados = new i<object, Type>[] {
+            var v_predeterminados = new ValorTipado<object, Type>[] {
                 new (p_predeterminado0! as object, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                 new (p_predeterminado1! as object, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                 new (p_predeterminado2! as object, p_predeterminado2?.GetType() ?? typeof(TArg2)),
@@ -382,7 +382,7 @@ namespace Dalrazo.Api.Models
             { 
                 // Si está en los diccionarios
                 v_parametros = valor!.Parametros.Select(p_parametro => 
-                    new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) =>
                     p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -425,7 +425,7 @@ namespace Dalrazo.Api.Models
 
             // The order of entries matches TArg0 to TArg3. Configured values replace them by
             // position.
-            var v_predeterminados = new i<object, Type>[] {
+            var v_predeterminados = new ValorTipado<object, Type>[] {
                 new (p_predeterminado0! as object, p_predeterminado0?.GetType() ?? typeof(TArg0)),
                 new (p_predeterminado1! as object, p_predeterminado1?.GetType() ?? typeof(TArg1)),
                 new (p_predeterminado2! as object, p_predeterminado2?.GetType() ?? typeof(TArg2)),
@@ -439,7 +439,7 @@ namespace Dalrazo.Api.Models
                 // Configured values replace defaults by position, and at most four are used. A
                 // configured null aimed at a value-type default makes the conversion throw.
                 v_parametros = valor!.Parametros.Select(p_parametro => 
-                    new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(valor.Parametros.Length))
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => 
                     p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)

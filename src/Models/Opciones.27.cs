@@ -25,14 +25,14 @@ namespace Dalrazo.Api.Models
 			}
 			var v_predeterminados = new[]
 			{
-				new i<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-				new i<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-				new i<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-				new i<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-				new i<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-				new i<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7))
+				new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+				new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+				new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+				new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+				new ValorTipado<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+				new ValorTipado<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7))
 			};
 			object[] v_parametros;
 			// The activated entry is tried first and the deactivated one second. The deactivated
@@ -47,7 +47,7 @@ namespace Dalrazo.Api.Models
 				// type differs from its default's is converted with Convert.ChangeType, so a
 				// stored string "5" against an int default becomes 5; a value that cannot be
 				// converted throws here, when the function is built, not when it is called.
-				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+				v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -88,15 +88,15 @@ namespace Dalrazo.Api.Models
 			}
 			var v_predeterminados = new[]
 			{
-				new i<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-				new i<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-				new i<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-				new i<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-				new i<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-				new i<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-				new i<object, System.Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8))
+				new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+				new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+				new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+				new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+				new ValorTipado<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+				new ValorTipado<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+				new ValorTipado<object, System.Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8))
 			};
 			object[] v_parametros;
 			// Here the deactivated entry is tried first, so if a name is in both tables its stored
@@ -110,7 +110,7 @@ namespace Dalrazo.Api.Models
 				// Convert.ChangeType. A stored null gets type object, so against any default whose
 				// type is not object it is passed to Convert.ChangeType rather than copied
 				// straight through.
-				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+				v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -141,21 +141,21 @@ namespace Dalrazo.Api.Models
 			}
 			var v_predeterminados = new[]
 			{
-				new i<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-				new i<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-				new i<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-				new i<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-				new i<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-				new i<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-				new i<object, System.Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8))
+				new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+				new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+				new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+				new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+				new ValorTipado<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+				new ValorTipado<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+				new ValorTipado<object, System.Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8))
 			};
 			object[] v_parametros;
 			if ((activar?.TryGetValue(p_nombre, out Opcion? v_opcion) ?? false) ||
 				(desactivar?.TryGetValue(p_nombre, out v_opcion) ?? false))
 			{
-				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+				v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -186,22 +186,22 @@ namespace Dalrazo.Api.Models
 			}
 			var v_predeterminados = new[]
 			{
-				new i<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-				new i<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-				new i<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-				new i<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-				new i<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-				new i<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-				new i<object, System.Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-				new i<object, System.Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9))
+				new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+				new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+				new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+				new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+				new ValorTipado<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+				new ValorTipado<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+				new ValorTipado<object, System.Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+				new ValorTipado<object, System.Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9))
 			};
 			object[] v_parametros;
 			if ((desactivar?.TryGetValue(p_nombre, out Opcion? v_opcion) ?? false) ||
 				(activar?.TryGetValue(p_nombre, out v_opcion) ?? false))
 			{
-				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+				v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -232,22 +232,22 @@ namespace Dalrazo.Api.Models
 			}
 			var v_predeterminados = new[]
 			{
-				new i<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-				new i<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-				new i<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-				new i<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-				new i<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-				new i<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-				new i<object, System.Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-				new i<object, System.Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9))
+				new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+				new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+				new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+				new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+				new ValorTipado<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+				new ValorTipado<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+				new ValorTipado<object, System.Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+				new ValorTipado<object, System.Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9))
 			};
 			object[] v_parametros;
 			if ((activar?.TryGetValue(p_nombre, out Opcion? v_opcion) ?? false) ||
 				(desactivar?.TryGetValue(p_nombre, out v_opcion) ?? false))
 			{
-				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+				v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -278,23 +278,23 @@ namespace Dalrazo.Api.Models
 			}
 			var v_predeterminados = new[]
 			{
-				new i<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-				new i<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-				new i<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-				new i<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-				new i<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-				new i<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-				new i<object, System.Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-				new i<object, System.Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-				new i<object, System.Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10))
+				new ValorTipado<object, System.Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, System.Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, System.Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+				new ValorTipado<object, System.Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+				new ValorTipado<object, System.Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+				new ValorTipado<object, System.Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+				new ValorTipado<object, System.Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+				new ValorTipado<object, System.Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+				new ValorTipado<object, System.Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+				new ValorTipado<object, System.Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+				new ValorTipado<object, System.Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10))
 			};
 			object[] v_parametros;
 			if ((desactivar?.TryGetValue(p_nombre, out Opcion? v_opcion) ?? false) ||
 				(activar?.TryGetValue(p_nombre, out v_opcion) ?? false))
 			{
-				v_parametros = v_opcion.Parametros.Select(p_parametro => new i<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+				v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, System.Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 					.Take(v_predeterminados.Length)
 					.Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)

@@ -21,19 +21,19 @@ namespace Dalrazo.Api.Models
             // Each default is typed by its runtime type, and by the declared TArg only when it is
             // null. Configured values are converted to that type, so a default whose runtime type
             // derives from TArg makes configured values convert to the derived type.
-            var v_predeterminados = new i<object, Type>[]
+            var v_predeterminados = new ValorTipado<object, Type>[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10))
             };
             
             Opcion v_opcion;
@@ -57,7 +57,7 @@ namespace Dalrazo.Api.Models
                 // than later invocations. Parametros must not be null, because Select throws
                 // ArgumentNullException on a null source.
                 v_parametros = v_opcion.Parametros
-                    .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -91,20 +91,20 @@ namespace Dalrazo.Api.Models
             {
                 return null;
             }
-            var v_predeterminados = new i<object, Type>[]
+            var v_predeterminados = new ValorTipado<object, Type>[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                new i<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11))
             };
             
             Opcion v_opcion;
@@ -119,7 +119,7 @@ namespace Dalrazo.Api.Models
                 // defaults for unset trailing positions, extras dropped, each converted to its
                 // default's type.
                 v_parametros = v_opcion.Parametros
-                    .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -147,20 +147,20 @@ namespace Dalrazo.Api.Models
             {
                 return null;
             }
-            var v_predeterminados = new i<object, Type>[]
+            var v_predeterminados = new ValorTipado<object, Type>[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                new i<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11))
             };
             
             Opcion v_opcion;
@@ -171,7 +171,7 @@ namespace Dalrazo.Api.Models
                 desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
                 v_parametros = v_opcion.Parametros
-                    .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -197,21 +197,21 @@ namespace Dalrazo.Api.Models
             {
                 return null;
             }
-            var v_predeterminados = new i<object, Type>[]
+            var v_predeterminados = new ValorTipado<object, Type>[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                new i<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
-                new i<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
+                new ValorTipado<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12))
             };
             
             Opcion v_opcion;
@@ -223,7 +223,7 @@ namespace Dalrazo.Api.Models
                 activar != null && activar.TryGetValue(p_nombre, out v_opcion))
             {
                 v_parametros = v_opcion.Parametros
-                    .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -249,21 +249,21 @@ namespace Dalrazo.Api.Models
             {
                 return null;
             }
-            var v_predeterminados = new i<object, Type>[]
+            var v_predeterminados = new ValorTipado<object, Type>[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                new i<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
-                new i<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
+                new ValorTipado<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12))
             };
             
             Opcion v_opcion;
@@ -273,7 +273,7 @@ namespace Dalrazo.Api.Models
                 desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion))
             {
                 v_parametros = v_opcion.Parametros
-                    .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo
@@ -299,22 +299,22 @@ namespace Dalrazo.Api.Models
             {
                 return null;
             }
-            var v_predeterminados = new i<object, Type>[]
+            var v_predeterminados = new ValorTipado<object, Type>[]
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
-                new i<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
-                new i<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
-                new i<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
-                new i<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
-                new i<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
-                new i<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12)),
-                new i<object, Type>(p_predeterminado13, p_predeterminado13?.GetType() ?? typeof(TArg13))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)),
+                new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)),
+                new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)),
+                new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)),
+                new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)),
+                new ValorTipado<object, Type>(p_predeterminado11, p_predeterminado11?.GetType() ?? typeof(TArg11)),
+                new ValorTipado<object, Type>(p_predeterminado12, p_predeterminado12?.GetType() ?? typeof(TArg12)),
+                new ValorTipado<object, Type>(p_predeterminado13, p_predeterminado13?.GetType() ?? typeof(TArg13))
             };
             
             Opcion v_opcion;
@@ -326,7 +326,7 @@ namespace Dalrazo.Api.Models
                 activar != null && activar.TryGetValue(p_nombre, out v_opcion))
             {
                 v_parametros = v_opcion.Parametros
-                    .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                    .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                     .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
                     .Take(v_predeterminados.Length)
                     .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo

@@ -21,12 +21,12 @@ namespace Dalrazo.Api.Models
 			// Each default records its runtime type, or the declared type when the default is
 			// null. This type is compared with each stored value's type to choose between the
 			// stored value as it is and Convert.ChangeType.
-			ValorTipo<object, Type>[] v_predeterminados = new ValorTipo<object, Type>[4]
+			ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[4]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, (p_predeterminado3?.GetType()) ?? typeof(TArg3))
+				new ValorTipado<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, (p_predeterminado3?.GetType()) ?? typeof(TArg3))
 			};
 			// The activation entry is read first and wins when the name is in both lists. Under
 			// the guard above, only an activation entry can actually be found here.
@@ -38,7 +38,7 @@ namespace Dalrazo.Api.Models
 				// stored value is typed as object. ToArray runs everything now, so any
 				// Convert.ChangeType exception is thrown while building, not when the function is
 				// called.
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipado<object, Type> p_parametro, ValorTipado<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -65,13 +65,13 @@ namespace Dalrazo.Api.Models
 			{
 				return null;
 			}
-			ValorTipo<object, Type>[] v_predeterminados = new ValorTipo<object, Type>[5]
+			ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[5]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, (p_predeterminado3?.GetType()) ?? typeof(TArg3)),
-				new ValorTipo<object, Type>(p_predeterminado4, (p_predeterminado4?.GetType()) ?? typeof(TArg4))
+				new ValorTipado<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, (p_predeterminado3?.GetType()) ?? typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, (p_predeterminado4?.GetType()) ?? typeof(TArg4))
 			};
 			// The deactivation entry is read first here, the opposite order from Desactivable.
 			// When the name is in both lists, the deactivation entry's stored parameters are used.
@@ -81,7 +81,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Same merge as the four-default form. Up to five stored values are used, and any
 				// missing ones are taken from the defaults in order.
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipado<object, Type> p_parametro, ValorTipado<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -104,19 +104,19 @@ namespace Dalrazo.Api.Models
 			{
 				return null;
 			}
-			ValorTipo<object, Type>[] v_predeterminados = new ValorTipo<object, Type>[5]
+			ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[5]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, (p_predeterminado3?.GetType()) ?? typeof(TArg3)),
-				new ValorTipo<object, Type>(p_predeterminado4, (p_predeterminado4?.GetType()) ?? typeof(TArg4))
+				new ValorTipado<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, (p_predeterminado3?.GetType()) ?? typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, (p_predeterminado4?.GetType()) ?? typeof(TArg4))
 			};
 			// The activation entry takes priority over the deactivation entry, which the guard
 			// above has already ruled out.
 			if ((activar != null && activar.TryGetValue(p_nombre, out Opcion v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipado<object, Type> p_parametro, ValorTipado<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -163,9 +163,9 @@ namespace Dalrazo.Api.Models
 			{
 				return null;
 			}
-			ValorTipo<object, Type>[] v_predeterminados = new ValorTipo<object, Type>[1]
+			ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[1]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0))
+				new ValorTipado<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0))
 			};
 			// Deactivation entry first, then activation, so a name in both lists takes the
 			// deactivation entry's first stored value.
@@ -173,7 +173,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Only the first stored value is kept, and the rest are dropped by Take. With no
 				// stored values, the default is used.
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipado<object, Type> p_parametro, ValorTipado<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -195,15 +195,15 @@ namespace Dalrazo.Api.Models
 			{
 				return null;
 			}
-			ValorTipo<object, Type>[] v_predeterminados = new ValorTipo<object, Type>[1]
+			ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[1]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0))
+				new ValorTipado<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0))
 			};
 			// The activation entry takes priority. A deactivation entry is impossible here after
 			// the guard above.
 			if ((activar != null && activar.TryGetValue(p_nombre, out Opcion v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipado<object, Type> p_parametro, ValorTipado<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -224,16 +224,16 @@ namespace Dalrazo.Api.Models
 			{
 				return null;
 			}
-			ValorTipo<object, Type>[] v_predeterminados = new ValorTipo<object, Type>[2]
+			ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[2]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1))
+				new ValorTipado<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1))
 			};
 			// Deactivation entry first. For example, one stored value gives stored 0 and default
 			// 1.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out Opcion v_opcion)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipado<object, Type> p_parametro, ValorTipado<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -253,14 +253,14 @@ namespace Dalrazo.Api.Models
 			{
 				return null;
 			}
-			ValorTipo<object, Type>[] v_predeterminados = new ValorTipo<object, Type>[2]
+			ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[2]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1))
+				new ValorTipado<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1))
 			};
 			if ((activar != null && activar.TryGetValue(p_nombre, out Opcion v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipado<object, Type> p_parametro, ValorTipado<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -281,15 +281,15 @@ namespace Dalrazo.Api.Models
 			{
 				return null;
 			}
-			ValorTipo<object, Type>[] v_predeterminados = new ValorTipo<object, Type>[3]
+			ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[3]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2))
+				new ValorTipado<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2))
 			};
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out Opcion v_opcion)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipado<object, Type> p_parametro, ValorTipado<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -309,15 +309,15 @@ namespace Dalrazo.Api.Models
 			{
 				return null;
 			}
-			ValorTipo<object, Type>[] v_predeterminados = new ValorTipo<object, Type>[3]
+			ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[3]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2))
+				new ValorTipado<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2))
 			};
 			if ((activar != null && activar.TryGetValue(p_nombre, out Opcion v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipado<object, Type> p_parametro, ValorTipado<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else
@@ -338,18 +338,18 @@ namespace Dalrazo.Api.Models
 			{
 				return null;
 			}
-			ValorTipo<object, Type>[] v_predeterminados = new ValorTipo<object, Type>[4]
+			ValorTipado<object, Type>[] v_predeterminados = new ValorTipado<object, Type>[4]
 			{
-				new ValorTipo<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
-				new ValorTipo<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
-				new ValorTipo<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2)),
-				new ValorTipo<object, Type>(p_predeterminado3, (p_predeterminado3?.GetType()) ?? typeof(TArg3))
+				new ValorTipado<object, Type>(p_predeterminado0, (p_predeterminado0?.GetType()) ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, (p_predeterminado1?.GetType()) ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, (p_predeterminado2?.GetType()) ?? typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, (p_predeterminado3?.GetType()) ?? typeof(TArg3))
 			};
 			// Deactivation entry first, so its stored parameters win over an activation entry for
 			// the same name.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out Opcion v_opcion)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcion)))
 			{
-				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipo<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipo<object, Type> p_parametro, ValorTipo<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
+				v_parametros = (from p_parametro in v_opcion.Parametros.Select((object p_parametro) => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(v_predeterminados.Skip(v_opcion.Parametros.Length)).Take(v_predeterminados.Length).Zip(v_predeterminados, (ValorTipado<object, Type> p_parametro, ValorTipado<object, Type> p_predeterminado) => (p_parametro.Tipo != p_predeterminado.Tipo) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					select p_parametro).ToArray();
 			}
 			else

@@ -24,10 +24,10 @@ namespace Dalrazo.Api.Models
 			// the default is null. That pair is what configured values are merged against.
 			var v_predeterminadosList = new []
 			{
-				new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-				new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3))
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3))
 			};
 
 			Opcion v_opcionActivable;
@@ -37,7 +37,7 @@ namespace Dalrazo.Api.Models
 			// are used.
 			if ((activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+					.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
 					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
@@ -67,11 +67,11 @@ namespace Dalrazo.Api.Models
 
 			var v_predeterminadosList = new []
 			{
-				new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-				new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-				new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4))
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4))
 			};
 
 			Opcion v_opcionActivable;
@@ -81,7 +81,7 @@ namespace Dalrazo.Api.Models
 			// least the enabled entry always exists at this point.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+					.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
 					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
@@ -108,11 +108,11 @@ namespace Dalrazo.Api.Models
 
 			var v_predeterminadosList = new []
 			{
-				new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-				new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-				new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4))
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4))
 			};
 
 			Opcion v_opcionActivable;
@@ -123,7 +123,7 @@ namespace Dalrazo.Api.Models
 			// the defaults.
 			if ((activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+					.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
 					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
@@ -148,12 +148,12 @@ namespace Dalrazo.Api.Models
 
 			var v_predeterminadosList = new []
 			{
-				new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-				new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-				new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-				new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+				new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
 			};
 
 			Opcion v_opcionActivable;
@@ -162,7 +162,7 @@ namespace Dalrazo.Api.Models
 			// matching default, and extra ones are dropped.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+					.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
 					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
@@ -187,19 +187,19 @@ namespace Dalrazo.Api.Models
 
 			var v_predeterminadosList = new []
 			{
-				new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-				new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-				new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-				new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+				new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+				new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+				new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
 			};
 
 			Opcion v_opcionActivable;
 
 			if ((activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+					.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
 					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
@@ -248,7 +248,7 @@ namespace Dalrazo.Api.Models
 
 			var v_predeterminadosList = new []
 			{
-				new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
 			};
 
 			Opcion v_opcionActivable;
@@ -256,7 +256,7 @@ namespace Dalrazo.Api.Models
 			// When the name is in both sets, the disabled entry's values are used.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+					.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
 					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
@@ -282,7 +282,7 @@ namespace Dalrazo.Api.Models
 
 			var v_predeterminadosList = new []
 			{
-				new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
 			};
 
 			Opcion v_opcionActivable;
@@ -291,7 +291,7 @@ namespace Dalrazo.Api.Models
 			// names returned earlier, values come from the enabled entry or the defaults.
 			if ((activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+					.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
 					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
@@ -315,8 +315,8 @@ namespace Dalrazo.Api.Models
 
 			var v_predeterminadosList = new []
 			{
-				new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
 			};
 
 			Opcion v_opcionActivable;
@@ -325,7 +325,7 @@ namespace Dalrazo.Api.Models
 			// keeps the remaining defaults.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+					.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
 					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
@@ -349,15 +349,15 @@ namespace Dalrazo.Api.Models
 
 			var v_predeterminadosList = new []
 			{
-				new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
 			};
 
 			Opcion v_opcionActivable;
 
 			if ((activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+					.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
 					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();
@@ -382,9 +382,9 @@ namespace Dalrazo.Api.Models
 
 			var v_predeterminadosList = new []
 			{
-				new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-				new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-				new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2))
+				new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+				new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+				new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2))
 			};
 
 			Opcion v_opcionActivable;
@@ -393,7 +393,7 @@ namespace Dalrazo.Api.Models
 			// exist.
 			if ((desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcionActivable)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcionActivable)))
 				v_parametros = v_opcionActivable.Parametros
-					.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+					.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 					.Concat(v_predeterminadosList.Skip(v_opcionActivable.Parametros.Length)).Take(v_predeterminadosList.Length)
 					.Zip(v_predeterminadosList, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
 					.ToArray();

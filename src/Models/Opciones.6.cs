@@ -31,11 +31,11 @@ namespace Dalrazo.Api.Models
             // Each default is paired with a type: the runtime type of the value, or the declared
             // type when the value is null. For example, a null string default is recorded as
             // typeof(TArg2) rather than left without a type.
-            i<object, Type>[] predeterminados =
+            ValorTipado<object, Type>[] predeterminados =
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2))
             };
  
             object[] v_parametros;
@@ -51,7 +51,7 @@ namespace Dalrazo.Api.Models
                 // Parametros {5, "b", false, 9}, the fourth value is dropped. An empty Parametros
                 // gives the defaults unchanged.
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -92,12 +92,12 @@ namespace Dalrazo.Api.Models
                 return null;
             }
  
-            i<object, Type>[] predeterminados =
+            ValorTipado<object, Type>[] predeterminados =
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3))
             };
  
             object[] v_parametros;
@@ -108,7 +108,7 @@ namespace Dalrazo.Api.Models
                 // Configured parameters come first and defaults pad the rest, up to four values.
                 // For example, Parametros {"x", 2} with defaults (a, b, c, d) gives "x", 2, c, d.
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -148,12 +148,12 @@ namespace Dalrazo.Api.Models
                 return null;
             }
  
-            i<object, Type>[] predeterminados =
+            ValorTipado<object, Type>[] predeterminados =
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3))
             };
  
             object[] v_parametros;
@@ -167,7 +167,7 @@ namespace Dalrazo.Api.Models
                 // The values are padded with defaults and trimmed to four, as in the other
                 // overloads. Positions beyond the configured parameters keep the default value.
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -205,13 +205,13 @@ namespace Dalrazo.Api.Models
                 return null;
             }
  
-            i<object, Type>[] predeterminados =
+            ValorTipado<object, Type>[] predeterminados =
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4))
             };
  
             object[] v_parametros;
@@ -222,7 +222,7 @@ namespace Dalrazo.Api.Models
                 // For example, with five defaults and three configured parameters, positions 3 and
                 // 4 keep their defaults.
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -261,13 +261,13 @@ namespace Dalrazo.Api.Models
                 return null;
             }
  
-            i<object, Type>[] predeterminados =
+            ValorTipado<object, Type>[] predeterminados =
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4))
             };
  
             object[] v_parametros;
@@ -278,7 +278,7 @@ namespace Dalrazo.Api.Models
                 (activar != null && activar.TryGetValue(p_nombre, out opcion)))
             {
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -313,14 +313,14 @@ namespace Dalrazo.Api.Models
                 return null;
             }
  
-            i<object, Type>[] predeterminados =
+            ValorTipado<object, Type>[] predeterminados =
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
             };
  
             object[] v_parametros;
@@ -329,7 +329,7 @@ namespace Dalrazo.Api.Models
                 (desactivar != null && desactivar.TryGetValue(p_nombre, out opcion)))
             {
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -364,14 +364,14 @@ namespace Dalrazo.Api.Models
                 return null;
             }
  
-            i<object, Type>[] predeterminados =
+            ValorTipado<object, Type>[] predeterminados =
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5))
             };
  
             object[] v_parametros;
@@ -380,7 +380,7 @@ namespace Dalrazo.Api.Models
                 (activar != null && activar.TryGetValue(p_nombre, out opcion)))
             {
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -415,15 +415,15 @@ namespace Dalrazo.Api.Models
                 return null;
             }
  
-            i<object, Type>[] predeterminados =
+            ValorTipado<object, Type>[] predeterminados =
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6))
             };
  
             object[] v_parametros;
@@ -434,7 +434,7 @@ namespace Dalrazo.Api.Models
                 (activar != null && activar.TryGetValue(p_nombre, out opcion)))
             {
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>
@@ -471,15 +471,15 @@ namespace Dalrazo.Api.Models
                 return null;
             }
  
-            i<object, Type>[] predeterminados =
+            ValorTipado<object, Type>[] predeterminados =
             {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
-                new i<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
-                new i<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
-                new i<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
-                new i<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
-                new i<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6))
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)),
+                new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)),
+                new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)),
+                new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)),
+                new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6))
             };
  
             object[] v_parametros;
@@ -488,7 +488,7 @@ namespace Dalrazo.Api.Models
                 (desactivar != null && desactivar.TryGetValue(p_nombre, out opcion)))
             {
                 v_parametros = opcion.Parametros
-                                     .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
+                                     .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(
                                          predeterminados.Skip(opcion.Parametros.Length))
                                      .Take(predeterminados.Length)
                                      .Zip(predeterminados, (p_parametro, p_predeterminado) =>

@@ -33,7 +33,7 @@ namespace Dalrazo.Api.Models
 			// Each default records its runtime type, or the declared TArg0 when the default is
 			// null. Configured values are converted to this type, so a subtype default forces the
 			// configured value to that subtype rather than to TArg0.
-			var v_predeterminados = new i<object, Type>[] { new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
+			var v_predeterminados = new ValorTipado<object, Type>[] { new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
 			Opcion v_opcion;
 			// When both maps hold the name, the desactivar entry's parameters take precedence over
 			// the activar entry's. Configured values replace the defaults by position. Missing
@@ -46,7 +46,7 @@ namespace Dalrazo.Api.Models
 			// type.
 			var v_parametros = (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcion))
 			                   ? v_opcion.Parametros
-			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+			                             .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -87,7 +87,7 @@ namespace Dalrazo.Api.Models
 			if (desactivar != null && desactivar.ContainsKey(p_nombre)) return null;
 			// The default's runtime type, or TArg0 when the default is null, is the target type
 			// for converting a configured value in the same position.
-			var v_predeterminados = new i<object, Type>[] { new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
+			var v_predeterminados = new ValorTipado<object, Type>[] { new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)) };
 			Opcion v_opcion;
 			// The lookup order is the reverse of Activable: the activar entry's parameters win.
 			// When neither map yields an entry, the defaults are used exactly as given. Positional
@@ -96,7 +96,7 @@ namespace Dalrazo.Api.Models
 			// the Int32 8.
 			var v_parametros = (activar != null && activar.TryGetValue(p_nombre, out v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion))
 			                   ? v_opcion.Parametros
-			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+			                             .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -137,7 +137,7 @@ namespace Dalrazo.Api.Models
 			// The defaults are kept in parameter order. Index 0 feeds TArg0 and index 1 feeds
 			// TArg1, and each carries the type that configured values in that position are
 			// converted to.
-			var v_predeterminados = new i<object, Type>[] {
+			var v_predeterminados = new ValorTipado<object, Type>[] {
 				new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
 				, new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
 			};
@@ -148,7 +148,7 @@ namespace Dalrazo.Api.Models
 			// [1, "b"], because Take drops the third value.
 			var v_parametros = (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcion))
 			                   ? v_opcion.Parametros
-			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+			                             .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -188,7 +188,7 @@ namespace Dalrazo.Api.Models
 			if (desactivar != null && desactivar.ContainsKey(p_nombre)) return null;
 			// The entries are in the order of the leading parameters. A null default falls back to
 			// its declared type, so the conversion target is still known.
-			var v_predeterminados = new i<object, Type>[] {
+			var v_predeterminados = new ValorTipado<object, Type>[] {
 				new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
 				, new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
 			};
@@ -198,7 +198,7 @@ namespace Dalrazo.Api.Models
 			// because the missing second value keeps its default.
 			var v_parametros = (activar != null && activar.TryGetValue(p_nombre, out v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion))
 			                   ? v_opcion.Parametros
-			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+			                             .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(
@@ -242,7 +242,7 @@ namespace Dalrazo.Api.Models
 			if (activar == null || !activar.ContainsKey(p_nombre)) return null;
 			// There are three defaults, one per bound leading parameter and in the same order.
 			// Each carries its conversion target type.
-			var v_predeterminados = new i<object, Type>[] {
+			var v_predeterminados = new ValorTipado<object, Type>[] {
 				new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
 				, new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
 				, new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2))
@@ -253,7 +253,7 @@ namespace Dalrazo.Api.Models
 			// matches, and the third slot keeps its default.
 			var v_parametros = (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcion))
 			                   ? v_opcion.Parametros
-			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+			                             .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -294,7 +294,7 @@ namespace Dalrazo.Api.Models
 			if (desactivar != null && desactivar.ContainsKey(p_nombre)) return null;
 			// The three defaults are in parameter order, each with the type that configured values
 			// in its position are converted to.
-			var v_predeterminados = new i<object, Type>[] {
+			var v_predeterminados = new ValorTipado<object, Type>[] {
 				new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
 				, new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
 				, new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2))
@@ -304,7 +304,7 @@ namespace Dalrazo.Api.Models
 			// trailing defaults in place, and more configured values than defaults are ignored.
 			var v_parametros = (activar != null && activar.TryGetValue(p_nombre, out v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion))
 			                   ? v_opcion.Parametros
-			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+			                             .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(
@@ -349,7 +349,7 @@ namespace Dalrazo.Api.Models
 			if (activar == null || !activar.ContainsKey(p_nombre)) return null;
 			// There are four defaults in parameter order. A null default uses its declared type as
 			// the conversion target.
-			var v_predeterminados = new i<object, Type>[] {
+			var v_predeterminados = new ValorTipado<object, Type>[] {
 				new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
 				, new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
 				, new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2))
@@ -360,7 +360,7 @@ namespace Dalrazo.Api.Models
 			// defaults unchanged, since Skip(0) supplies every one.
 			var v_parametros = (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcion))
 			                   ? v_opcion.Parametros
-			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+			                             .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -402,7 +402,7 @@ namespace Dalrazo.Api.Models
 			if (desactivar != null && desactivar.ContainsKey(p_nombre)) return null;
 			// The four defaults are in parameter order, and each gives the conversion target for
 			// its position.
-			var v_predeterminados = new i<object, Type>[] {
+			var v_predeterminados = new ValorTipado<object, Type>[] {
 				new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
 				, new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
 				, new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2))
@@ -414,7 +414,7 @@ namespace Dalrazo.Api.Models
 			// rather than when it is called.
 			var v_parametros = (activar != null && activar.TryGetValue(p_nombre, out v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion))
 			                   ? v_opcion.Parametros
-			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+			                             .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(
@@ -461,7 +461,7 @@ namespace Dalrazo.Api.Models
 			if (activar == null || !activar.ContainsKey(p_nombre)) return null;
 			// There are five defaults in parameter order, each carrying the type that configured
 			// values in its position are converted to.
-			var v_predeterminados = new i<object, Type>[] {
+			var v_predeterminados = new ValorTipado<object, Type>[] {
 				new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
 				, new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
 				, new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2))
@@ -473,7 +473,7 @@ namespace Dalrazo.Api.Models
 			// used, and any gaps at the end are filled from the defaults.
 			var v_parametros = (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion)) || (activar != null && activar.TryGetValue(p_nombre, out v_opcion))
 			                   ? v_opcion.Parametros
-			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+			                             .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(v_predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor)
@@ -518,7 +518,7 @@ namespace Dalrazo.Api.Models
 			if (desactivar != null && desactivar.ContainsKey(p_nombre)) return null;
 			// The five defaults are in parameter order. A null default falls back to its declared
 			// type.
-			var v_predeterminados = new i<object, Type>[] {
+			var v_predeterminados = new ValorTipado<object, Type>[] {
 				new(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0))
 				, new(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1))
 				, new(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2))
@@ -530,7 +530,7 @@ namespace Dalrazo.Api.Models
 			// positional rules as the shorter overloads.
 			var v_parametros = (activar != null && activar.TryGetValue(p_nombre, out v_opcion)) || (desactivar != null && desactivar.TryGetValue(p_nombre, out v_opcion))
 			                   ? v_opcion.Parametros
-			                             .Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+			                             .Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
 			                             .Concat(v_predeterminados.Skip(v_opcion.Parametros.Length))
 			                             .Take(v_predeterminados.Length)
 			                             .Zip(

@@ -16,14 +16,14 @@ namespace Dalrazo.Api.Models
             {
                 return null ;
             }
-            ValorTipo <object,Type> [ ] v_informados = new ValorTipo <object , System.Type > [ ]
+            ValorTipado <object,Type> [ ] v_informados = new ValorTipado <object , System.Type > [ ]
             {
-                new ValorTipo<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
             } ;
 
             object [ ] v_parametros ;
@@ -32,7 +32,7 @@ namespace Dalrazo.Api.Models
             // null. Configured parameters therefore come from the activar entry when one exists.
             if ( ( ( activar != null ) && activar.TryGetValue( p_nombre , out v_opcion ) ) || ( ( desactivar != null ) && desactivar.TryGetValue( p_nombre , out v_opcion ) ) )
             {
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
                     .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
@@ -62,15 +62,15 @@ namespace Dalrazo.Api.Models
             // Each slot's target type is the runtime type of the default when it is not null.
             // Otherwise it is the declared generic type. If a derived-type instance is passed as
             // the default, configured values are converted to that derived type, not to TArg.
-            ValorTipo <object,Type> [ ] v_informados = new ValorTipo <object , System.Type > [ ]
+            ValorTipado <object,Type> [ ] v_informados = new ValorTipado <object , System.Type > [ ]
             {
-                new ValorTipo<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
             } ;
 
             object [ ] v_parametros ;
@@ -86,7 +86,7 @@ namespace Dalrazo.Api.Models
                 // the same slot. For example, with defaults (5, "a", true) and configured ["7"],
                 // the string "7" differs from Int32 and becomes 7, giving (7, "a", true). With
                 // configured [1, "b", false, 9], the 9 is discarded.
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
                     .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
@@ -116,15 +116,15 @@ namespace Dalrazo.Api.Models
             {
                 return null ;
             }
-            ValorTipo <object,Type> [ ] v_informados = new ValorTipo <object , System.Type > [ ]
+            ValorTipado <object,Type> [ ] v_informados = new ValorTipado <object , System.Type > [ ]
             {
-                new ValorTipo<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
             } ;
 
             object [ ] v_parametros ;
@@ -133,7 +133,7 @@ namespace Dalrazo.Api.Models
             // activar entry.
             if ( ( ( activar != null ) && activar.TryGetValue( p_nombre , out v_opcion ) ) || ( ( desactivar != null ) && desactivar.TryGetValue( p_nombre , out v_opcion ) ) )
             {
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
                     .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
@@ -157,23 +157,23 @@ namespace Dalrazo.Api.Models
             {
                 return null ;
             }
-            ValorTipo <object,Type> [ ] v_informados = new ValorTipo <object , System.Type > [ ]
+            ValorTipado <object,Type> [ ] v_informados = new ValorTipado <object , System.Type > [ ]
             {
-                new ValorTipo<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado7 , p_predeterminado7?.GetType() ?? typeof(TArg7) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado7 , p_predeterminado7?.GetType() ?? typeof(TArg7) ) ,
             } ;
 
             object [ ] v_parametros ;
             Opcion v_opcion ;
             if ( ( ( desactivar != null ) && desactivar.TryGetValue( p_nombre , out v_opcion ) ) || ( ( activar != null ) && activar.TryGetValue( p_nombre , out v_opcion ) ) )
             {
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
                     .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
@@ -197,16 +197,16 @@ namespace Dalrazo.Api.Models
             {
                 return null ;
             }
-            ValorTipo <object,Type> [ ] v_informados = new ValorTipo <object , System.Type > [ ]
+            ValorTipado <object,Type> [ ] v_informados = new ValorTipado <object , System.Type > [ ]
             {
-                new ValorTipo<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado7 , p_predeterminado7?.GetType() ?? typeof(TArg7) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado7 , p_predeterminado7?.GetType() ?? typeof(TArg7) ) ,
             } ;
 
             object [ ] v_parametros ;
@@ -215,7 +215,7 @@ namespace Dalrazo.Api.Models
             // activar entry.
             if ( ( ( activar != null ) && activar.TryGetValue( p_nombre , out v_opcion ) ) || ( ( desactivar != null ) && desactivar.TryGetValue( p_nombre , out v_opcion ) ) )
             {
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
                     .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
@@ -239,24 +239,24 @@ namespace Dalrazo.Api.Models
             {
                 return null ;
             }
-            ValorTipo <object,Type> [ ] v_informados = new ValorTipo <object , System.Type > [ ]
+            ValorTipado <object,Type> [ ] v_informados = new ValorTipado <object , System.Type > [ ]
             {
-                new ValorTipo<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado7 , p_predeterminado7?.GetType() ?? typeof(TArg7) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado8 , p_predeterminado8?.GetType() ?? typeof(TArg8) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado7 , p_predeterminado7?.GetType() ?? typeof(TArg7) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado8 , p_predeterminado8?.GetType() ?? typeof(TArg8) ) ,
             } ;
 
             object [ ] v_parametros ;
             Opcion v_opcion ;
             if ( ( ( desactivar != null ) && desactivar.TryGetValue( p_nombre , out v_opcion ) ) || ( ( activar != null ) && activar.TryGetValue( p_nombre , out v_opcion ) ) )
             {
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
                     .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
@@ -283,17 +283,17 @@ namespace Dalrazo.Api.Models
             {
                 return null ;
             }
-            ValorTipo <object,Type> [ ] v_informados = new ValorTipo <object , System.Type > [ ]
+            ValorTipado <object,Type> [ ] v_informados = new ValorTipado <object , System.Type > [ ]
             {
-                new ValorTipo<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado7 , p_predeterminado7?.GetType() ?? typeof(TArg7) ) ,
-                new ValorTipo<object, Type>( (object)p_predeterminado8 , p_predeterminado8?.GetType() ?? typeof(TArg8) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado1 , p_predeterminado1?.GetType() ?? typeof(TArg1) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado2 , p_predeterminado2?.GetType() ?? typeof(TArg2) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado3 , p_predeterminado3?.GetType() ?? typeof(TArg3) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado4 , p_predeterminado4?.GetType() ?? typeof(TArg4) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado5 , p_predeterminado5?.GetType() ?? typeof(TArg5) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado6 , p_predeterminado6?.GetType() ?? typeof(TArg6) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado7 , p_predeterminado7?.GetType() ?? typeof(TArg7) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado8 , p_predeterminado8?.GetType() ?? typeof(TArg8) ) ,
             } ;
 
             object [ ] v_parametros ;
@@ -302,7 +302,7 @@ namespace Dalrazo.Api.Models
             // activar entry.
             if ( ( ( activar != null ) && activar.TryGetValue( p_nombre , out v_opcion ) ) || ( ( desactivar != null ) && desactivar.TryGetValue( p_nombre , out v_opcion ) ) )
             {
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
                     .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )
@@ -346,9 +346,9 @@ namespace Dalrazo.Api.Models
             {
                 return null ;
             }
-            ValorTipo <object,Type> [ ] v_informados = new ValorTipo <object , System.Type > [ ]
+            ValorTipado <object,Type> [ ] v_informados = new ValorTipado <object , System.Type > [ ]
             {
-                new ValorTipo<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
+                new ValorTipado<object, Type>( (object)p_predeterminado0 , p_predeterminado0?.GetType() ?? typeof(TArg0) ) ,
             } ;
 
             object [ ] v_parametros ;
@@ -357,7 +357,7 @@ namespace Dalrazo.Api.Models
             // check above used activar alone.
             if ( ( ( desactivar != null ) && desactivar.TryGetValue( p_nombre , out v_opcion ) ) || ( ( activar != null ) && activar.TryGetValue( p_nombre , out v_opcion ) ) )
             {
-                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipo<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
+                v_parametros = v_opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>( p_parametro , p_parametro?.GetType() ?? typeof(object) ) )
                     .Concat( v_informados.Skip(v_opcion.Parametros.Length) )
                     .Take(v_informados.Length)
                     .Zip( v_informados , ( p_parametro , p_predeterminado ) => ( p_parametro.Tipo != p_predeterminado.Tipo ) ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor )

@@ -742,7 +742,7 @@ namespace Dalrazo.Api.Models
             // The declared type of a null default is recorded so that each slot has a type even
             // without a value.
             var predeterminados = new[] {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
             };
 
             Opcion opcion;
@@ -754,7 +754,7 @@ namespace Dalrazo.Api.Models
                 // Request arguments fill the slots in order. Missing slots take their defaults,
                 // and extra arguments are dropped by Take. For example, with two defaults (d0, d1)
                 // and "+x(5)", the result is [5, d1].
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
@@ -786,7 +786,7 @@ namespace Dalrazo.Api.Models
             }
 
             var predeterminados = new[] {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
             };
 
             Opcion opcion;
@@ -795,7 +795,7 @@ namespace Dalrazo.Api.Models
             // in both dictionaries.
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out opcion)) ||
                 (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out opcion))) {
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
@@ -859,14 +859,14 @@ namespace Dalrazo.Api.Models
             }
 
             var predeterminados = new[] {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
             };
 
             Opcion opcion;
             object[] v_parametros;
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out opcion)) ||
                 (this.activar != null && this.activar.TryGetValue(p_nombre, out opcion))) {
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
@@ -896,14 +896,14 @@ namespace Dalrazo.Api.Models
             }
 
             var predeterminados = new[] {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
             };
 
             Opcion opcion;
             object[] v_parametros;
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out opcion)) ||
                 (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out opcion))) {
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
@@ -935,15 +935,15 @@ namespace Dalrazo.Api.Models
             }
 
             var predeterminados = new[] {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
             };
 
             Opcion opcion;
             object[] v_parametros;
             if ((this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out opcion)) ||
                 (this.activar != null && this.activar.TryGetValue(p_nombre, out opcion))) {
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {
@@ -977,15 +977,15 @@ namespace Dalrazo.Api.Models
             }
 
             var predeterminados = new[] {
-                new i<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
-                new i<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
+                new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)),
+                new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)),
             };
 
             Opcion opcion;
             object[] v_parametros;
             if ((this.activar != null && this.activar.TryGetValue(p_nombre, out opcion)) ||
                 (this.desactivar != null && this.desactivar.TryGetValue(p_nombre, out opcion))) {
-                v_parametros = opcion.Parametros.Select(p_parametro => new i<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
+                v_parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object)))
                                                 .Concat(predeterminados.Skip(opcion.Parametros.Length))
                                                 .Take(predeterminados.Length)
                                                 .Zip(predeterminados, (p_parametro, p_predeterminado) => {

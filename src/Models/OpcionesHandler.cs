@@ -48,7 +48,7 @@ namespace Dalrazo.Api.Models
 			// type is the runtime type of the default, or the declared type parameter when the
 			// default is null. For example, a default of 0 for an object parameter gives Int32,
 			// not Object.
-			var predeterminados = new[] { new I<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new I<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new I<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new I<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new I<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new I<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new I<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new I<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)) };
+			var predeterminados = new[] { new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)) };
 			object[] parametros;
 			// Desactivar is looked up before activar. When a name is listed in both, the
 			// parameters stored under desactivar are the ones bound.
@@ -61,7 +61,7 @@ namespace Dalrazo.Api.Models
 				// paired type, so a stored "5" becomes 5 for an Int32 default. A value that cannot
 				// be converted throws here, while the delegate is being built, not when it is
 				// invoked.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -113,7 +113,7 @@ namespace Dalrazo.Api.Models
 			// The conversion target is the runtime type of each default, falling back to the type
 			// parameter only for null defaults. A default of a derived type therefore makes stored
 			// values convert to that derived type.
-			var predeterminados = new[] { new I<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new I<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new I<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new I<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new I<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new I<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new I<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new I<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)) };
+			var predeterminados = new[] { new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)) };
 			object[] parametros;
 			// Activar is looked up before desactivar, the reverse of Activable. Because of the
 			// early return above, a name reaching this point is not in desactivar, so only activar
@@ -124,7 +124,7 @@ namespace Dalrazo.Api.Models
 				// positions keep the default. For example, 2 stored values over 9 defaults keep
 				// defaults 2 to 8. Extra stored values beyond the number of defaults are dropped
 				// by Take.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -175,7 +175,7 @@ namespace Dalrazo.Api.Models
 
 			// Nine defaults are paired with their conversion types, in the same order as the
 			// parameters of p_func.
-			var predeterminados = new[] { new I<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new I<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new I<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new I<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new I<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new I<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new I<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new I<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)), new I<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)) };
+			var predeterminados = new[] { new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)), new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)) };
 			object[] parametros;
 			// As in the other Activable overloads, desactivar is checked first, so its parameters
 			// win when a name appears in both dictionaries.
@@ -183,7 +183,7 @@ namespace Dalrazo.Api.Models
 			{
 				// With 9 defaults, 4 stored values bind positions 0 to 3 and positions 4 to 8 keep
 				// their defaults. A conversion failure throws before the delegate exists.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -234,7 +234,7 @@ namespace Dalrazo.Api.Models
 
 			// Nine defaults are collected. A null default takes its declared type as the
 			// conversion target.
-			var predeterminados = new[] { new I<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new I<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new I<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new I<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new I<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new I<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new I<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new I<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)), new I<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)) };
+			var predeterminados = new[] { new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)), new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)) };
 			object[] parametros;
 			// Activar takes precedence here. Desactivar cannot match, because that case has
 			// already returned null.
@@ -242,7 +242,7 @@ namespace Dalrazo.Api.Models
 			{
 				// Stored values are converted to each default's type only when the runtime types
 				// differ. Equal types pass the value through unchanged.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -294,7 +294,7 @@ namespace Dalrazo.Api.Models
 
 			// Ten defaults are paired with their conversion types. Their positions must match the
 			// first ten parameters of p_func.
-			var predeterminados = new[] { new I<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new I<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new I<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new I<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new I<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new I<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new I<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new I<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)), new I<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)), new I<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)) };
+			var predeterminados = new[] { new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)), new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)), new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)) };
 			object[] parametros;
 			// Desactivar is consulted first, so a name present in both dictionaries takes its
 			// stored values from desactivar.
@@ -302,7 +302,7 @@ namespace Dalrazo.Api.Models
 			{
 				// With 10 defaults, 1 stored value replaces only position 0. Twelve stored values
 				// would have the last two discarded.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -352,7 +352,7 @@ namespace Dalrazo.Api.Models
 			}
 
 			// Ten defaults are collected with their conversion types.
-			var predeterminados = new[] { new I<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new I<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new I<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new I<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new I<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new I<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new I<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new I<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)), new I<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)), new I<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)) };
+			var predeterminados = new[] { new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)), new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)), new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)) };
 			object[] parametros;
 			// Activar is looked up first. Reaching desactivar here cannot find the name because of
 			// the return above.
@@ -360,7 +360,7 @@ namespace Dalrazo.Api.Models
 			{
 				// The same merge applies as in the other overloads. An empty stored list leaves
 				// every default in place.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
@@ -414,7 +414,7 @@ namespace Dalrazo.Api.Models
 
 			// All eleven parameters of p_func get a default, so the returned delegate takes no
 			// arguments.
-			var predeterminados = new[] { new I<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new I<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new I<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new I<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new I<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new I<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new I<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new I<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)), new I<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)), new I<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)), new I<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)) };
+			var predeterminados = new[] { new ValorTipado<object, Type>(p_predeterminado0, p_predeterminado0?.GetType() ?? typeof(TArg0)), new ValorTipado<object, Type>(p_predeterminado1, p_predeterminado1?.GetType() ?? typeof(TArg1)), new ValorTipado<object, Type>(p_predeterminado2, p_predeterminado2?.GetType() ?? typeof(TArg2)), new ValorTipado<object, Type>(p_predeterminado3, p_predeterminado3?.GetType() ?? typeof(TArg3)), new ValorTipado<object, Type>(p_predeterminado4, p_predeterminado4?.GetType() ?? typeof(TArg4)), new ValorTipado<object, Type>(p_predeterminado5, p_predeterminado5?.GetType() ?? typeof(TArg5)), new ValorTipado<object, Type>(p_predeterminado6, p_predeterminado6?.GetType() ?? typeof(TArg6)), new ValorTipado<object, Type>(p_predeterminado7, p_predeterminado7?.GetType() ?? typeof(TArg7)), new ValorTipado<object, Type>(p_predeterminado8, p_predeterminado8?.GetType() ?? typeof(TArg8)), new ValorTipado<object, Type>(p_predeterminado9, p_predeterminado9?.GetType() ?? typeof(TArg9)), new ValorTipado<object, Type>(p_predeterminado10, p_predeterminado10?.GetType() ?? typeof(TArg10)) };
 			object[] parametros;
 			// Desactivar is checked first, so its stored parameters win when a name appears in
 			// both dictionaries.
@@ -423,7 +423,7 @@ namespace Dalrazo.Api.Models
 				// With 11 defaults, stored values beyond the eleventh are dropped, and positions
 				// not covered by stored values keep their defaults. An unconvertible value throws
 				// here.
-				parametros = opcion.Parametros.Select(p_parametro => new I<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
+				parametros = opcion.Parametros.Select(p_parametro => new ValorTipado<object, Type>(p_parametro, p_parametro?.GetType() ?? typeof(object))).Concat(predeterminados.Skip(opcion.Parametros.Length)).Take(predeterminados.Length).Zip(predeterminados, (p_parametro, p_predeterminado) => p_parametro.Tipo != p_predeterminado.Tipo ? Convertir(p_parametro.Valor, p_predeterminado.Tipo) : p_parametro.Valor).ToArray();
 			}
 			else
 			{
