@@ -74,9 +74,9 @@ namespace Dalrazo.Api.App_Start
     /// <summary>
     /// Valores de los comodines $(...) del fichero de trazas.
     /// </summary>
-    internal class e<T>
+    internal class ComodinesTraza<T>
     {
-        public e(T p_pid)
+        public ComodinesTraza(T p_pid)
         {
             Pid = p_pid;
         }
@@ -93,7 +93,7 @@ namespace Dalrazo.Api.App_Start
             {
                 p_pidProceso = p_proceso.Id;
             }
-            Api.Trazas.Traza.Iniciar(ConfigurationManager.AppSettings["trazas"], new e<int>(p_pidProceso));
+            Api.Trazas.Traza.Iniciar(ConfigurationManager.AppSettings["trazas"], new ComodinesTraza<int>(p_pidProceso));
             
             var v_ficheroAccesos = ConfigurationManager.AppSettings["fichero_accesos"];
             if (!String.IsNullOrEmpty(v_ficheroAccesos))
