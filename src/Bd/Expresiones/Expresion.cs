@@ -44,7 +44,7 @@ namespace Dalrazo.Api.Bd.Expresiones {
     /// negation only for inputs that are 0 or 1.
     /// </summary>
     public static ValorIgual No(IExpresion p_valor) {
-      return new ValorIgual(p_valor, Entero((Int32)0));
+      return new ValorIgual(p_valor, Entero(0));
     }
 
     public static ValorInstanciaConstructor Instancia(Constructor p_constructor, params IExpresion[] p_parametros) {
