@@ -235,7 +235,7 @@ namespace Dalrazo.Api.Bd.OracleClient
                                 Luego(Sentencia.Asignacion(v_comando, Expresion.Llamada(Expresion.Propiedad(v_transaccion, "Connection", typeof(System.Data.IDbTransaction)), "CreateCommand", typeof(System.Data.IDbConnection)))).
                                 Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "Connection", typeof(System.Data.IDbCommand)), Expresion.Propiedad(v_transaccion, "Connection", typeof(System.Data.IDbTransaction)))).
                                 Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "Transaction", typeof(System.Data.IDbCommand)), v_transaccion)).
-                                Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "CommandType", typeof(System.Data.IDbCommand)), Expresion.Entero(4))).
+                                Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "CommandType", typeof(System.Data.IDbCommand)), Expresion.Entero((int)System.Data.CommandType.StoredProcedure))).
                                 Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "CommandText", typeof(System.Data.IDbCommand)), Expresion.Texto(p_nombreFuncion))).
                                 Luego(Sentencia.Asignacion(v_coleccionParametros, Expresion.Propiedad(v_comando, "Parameters", typeof(System.Data.IDbCommand)))).
                                 Luego(v_parametros.Select(p_par =>
@@ -247,7 +247,7 @@ namespace Dalrazo.Api.Bd.OracleClient
                                 LuegoSi(!p_cursorComoResultado, () =>
                                     Sentencia.Asignacion(v_parametroDataReader, Expresion.Llamada(v_comando, "CreateParameter", typeof(System.Data.IDbCommand))).
                                     Luego(Sentencia.Asignacion(Expresion.Propiedad(v_parametroDataReader, "OracleDbType", Type.GetType("Oracle.ManagedDataAccess.Client.OracleParameter,Oracle.ManagedDataAccess")), Expresion.Entero(121))).
-                                    Luego(Sentencia.Asignacion(Expresion.Propiedad(v_parametroDataReader, "Direction", typeof(System.Data.IDataParameter)), Expresion.Entero(2))).
+                                    Luego(Sentencia.Asignacion(Expresion.Propiedad(v_parametroDataReader, "Direction", typeof(System.Data.IDataParameter)), Expresion.Entero((int)System.Data.ParameterDirection.Output))).
                                     Luego(Sentencia.Llamada(v_coleccionParametros, "Add", typeof(System.Collections.IList), v_parametroDataReader))).
                                 Luego(Sentencia.Asignacion(Expresion.Campo(p_this, p_comando), v_comando)).
                                 LuegoSi(p_parametros.Skip(1).Any(),
@@ -463,7 +463,7 @@ namespace Dalrazo.Api.Bd.OracleClient
                                 Luego(Sentencia.Asignacion(v_comando, Expresion.Llamada(Expresion.Propiedad(v_transaccion, "Connection", typeof(System.Data.IDbTransaction)), "CreateCommand", typeof(System.Data.IDbConnection)))).
                                 Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "Connection", typeof(System.Data.IDbCommand)), Expresion.Propiedad(v_transaccion, "Connection", typeof(System.Data.IDbTransaction)))).
                                 Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "Transaction", typeof(System.Data.IDbCommand)), v_transaccion)).
-                                Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "CommandType", typeof(System.Data.IDbCommand)), Expresion.Entero(1))).
+                                Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "CommandType", typeof(System.Data.IDbCommand)), Expresion.Entero((int)System.Data.CommandType.Text))).
                                 Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "CommandText", typeof(System.Data.IDbCommand)), v_sql)).
                                 Luego(Sentencia.Asignacion(v_coleccionParametros, Expresion.Propiedad(v_comando, "Parameters", typeof(System.Data.IDbCommand)))).
                                 Luego(v_parametros.Skip(1).Select(p_par =>
@@ -573,7 +573,7 @@ namespace Dalrazo.Api.Bd.OracleClient
                     Luego(Sentencia.Try(
                         Sentencia.Asignacion(Expresion.Propiedad(v_comando, "Connection", typeof(System.Data.IDbCommand)), Expresion.Propiedad(v_transaccion, "Connection", typeof(System.Data.IDbTransaction))).
                         Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "Transaction", typeof(System.Data.IDbCommand)), v_transaccion)).
-                        Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "CommandType", typeof(System.Data.IDbCommand)), Expresion.Entero(4))).
+                        Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "CommandType", typeof(System.Data.IDbCommand)), Expresion.Entero((int)System.Data.CommandType.StoredProcedure))).
                         Luego(Sentencia.Asignacion(Expresion.Propiedad(v_comando, "CommandText", typeof(System.Data.IDbCommand)), Expresion.Texto(p_nombreFuncion))).
                         Luego(Sentencia.Asignacion(v_coleccionParametros, Expresion.Propiedad(v_comando, "Parameters", typeof(System.Data.IDbCommand)))).
                         LuegoSi(!p_metodo.ReturnType.Equals(typeof(void)),
@@ -582,7 +582,7 @@ namespace Dalrazo.Api.Bd.OracleClient
                                 return Sentencia.Luego(Sentencia.Luego(Sentencia.Luego(Sentencia.Asignacion(v_parametroResultado, Expresion.Llamada(v_comando, "CreateParameter", typeof(System.Data.IDbCommand))),
                                                                                        Sentencia.Llamada(v_coleccionParametros, "Add", typeof(System.Collections.IList), v_parametroResultado)),
                                                                        v_descriptorResultado.InicializacionParametroBd(v_parametroResultado, p_metodo.ReturnParameter)),
-                                                       Sentencia.Asignacion(Expresion.Propiedad(v_parametroResultado, "Direction", typeof(System.Data.IDataParameter)), Expresion.Entero(6)));
+                                                       Sentencia.Asignacion(Expresion.Propiedad(v_parametroResultado, "Direction", typeof(System.Data.IDataParameter)), Expresion.Entero((int)System.Data.ParameterDirection.ReturnValue)));
                             }).
                         Luego(v_parametros.Select(p_parametro =>
                             Sentencia.LuegoSi(Sentencia.Luego(Sentencia.Luego(Sentencia.Luego(Sentencia.Luego(
