@@ -17,7 +17,7 @@ namespace Dalrazo.Api
         private static readonly Dictionary<Tuple<Type, string>, XmlSerializer> serializadores =
             new Dictionary<Tuple<Type, string>, XmlSerializer>();
 
-        private static XmlSerializer ObtenerSerializador(Type p_tipo, string p_raiz)
+        internal static XmlSerializer ObtenerSerializador(Type p_tipo, string p_raiz)
         {
             var t_clave = Tuple.Create(p_tipo, p_raiz);
             lock (serializadores)

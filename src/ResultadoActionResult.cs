@@ -150,8 +150,6 @@ namespace Dalrazo.Api
             return v_diccionario;
         }
 
-        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, System.Xml.Serialization.XmlSerializer> Serializadores = new System.Collections.Concurrent.ConcurrentDictionary<string, System.Xml.Serialization.XmlSerializer>();
-
         public Task<HttpResponseMessage> ExecuteAsync(CancellationToken cancellationToken)
         {
             if (!controlador.ActionContext.Request.Headers.TryGetValues("Accept", out var p_listaAccept))
@@ -163,7 +161,7 @@ namespace Dalrazo.Api
                 {
                     // Convertir el resultado en diccionario
                     var v_diccionario = Convierte(v_rootName, resultado);
-                    var v_serializador = Serializadores.GetOrAdd(v_rootName, p_nombre => new System.Xml.Serialization.XmlSerializer(typeof(ObjetoDiccionario), new System.Xml.Serialization.XmlRootAttribute(p_nombre)));
+                    var v_serializador = ObjetoDiccionario.ObtenerSerializador(typeof(ObjetoDiccionario), v_rootName);
                     v_serializador.Serialize(v_escritor, v_diccionario);
                     return Task.FromResult(
                        new HttpResponseMessage()
