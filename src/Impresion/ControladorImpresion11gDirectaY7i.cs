@@ -171,7 +171,8 @@ namespace Dalrazo.Api.Impresion
 				if (tipoContenido != null)
 					tipoRespuesta = tipoContenido.Split(';')[0];
 
-				using (StreamReader flujoRespuesta = new StreamReader(respuesta.GetResponseStream(), Encoding.UTF8))
+				// El PDF se lee con la página de códigos con la que Reports.Imprimir lo vuelve a pasar a bytes.
+				using (StreamReader flujoRespuesta = new StreamReader(respuesta.GetResponseStream(), tipoRespuesta == "application/pdf" ? Encoding.Default : Encoding.UTF8))
 				{
 					var respuestaLeida = flujoRespuesta.ReadToEnd();
 					if (tipoRespuesta != null && tipoRespuesta == "application/pdf")
